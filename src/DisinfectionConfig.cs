@@ -146,7 +146,7 @@ namespace TalvoVio
             this.lblHeading.Text = LocRM.GetString("strDisinfectionConfiguration");
             this.lblTimes.Text = LocRM.GetString("strMinTime");
             this.lblWarmup.Text = LocRM.GetString("strWarmup");
-            this.lblTimeout.Text = LocRM.GetString("strTimeout");
+            this.lblTimeout.Text = LocRM.GetString("strDisinfectionTimeout");
             this.lblType.Text = LocRM.GetString("strType");
             this.lblFlow.Text = LocRM.GetString("strFlow");
             this.lblTopTemp.Text = LocRM.GetString("strTop");
@@ -316,6 +316,7 @@ namespace TalvoVio
             this.nmrWarmupTime.Name = "nmrWarmupTime";
             this.nmrWarmupTime.Size = new System.Drawing.Size(75, 20);
             this.nmrWarmupTime.TabIndex = 14;
+            this.nmrWarmupTime.ValueChanged += new System.EventHandler(this.nmrWarmupTime_ValueChanged);
             // 
             // nmrMaxTime
             // 
@@ -323,6 +324,7 @@ namespace TalvoVio
             this.nmrMaxTime.Name = "nmrMaxTime";
             this.nmrMaxTime.Size = new System.Drawing.Size(76, 20);
             this.nmrMaxTime.TabIndex = 15;
+            this.nmrMaxTime.ValueChanged += new System.EventHandler(this.nmrMaxTime_ValueChanged);
             // 
             // cboType
             // 
@@ -343,6 +345,7 @@ namespace TalvoVio
             this.chkFlow.TabIndex = 17;
             this.chkFlow.Text = "Reduced";
             this.chkFlow.UseVisualStyleBackColor = true;
+            this.chkFlow.CheckStateChanged += new System.EventHandler(this.chkFlow_CheckStateChanged);
             // 
             // nmrUpperTemp
             // 
@@ -350,6 +353,7 @@ namespace TalvoVio
             this.nmrUpperTemp.Name = "nmrUpperTemp";
             this.nmrUpperTemp.Size = new System.Drawing.Size(77, 20);
             this.nmrUpperTemp.TabIndex = 18;
+            this.nmrUpperTemp.ValueChanged += new System.EventHandler(this.nmrUpperTemp_ValueChanged);
             // 
             // DisinfectionConfig
             // 

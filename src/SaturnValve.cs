@@ -110,11 +110,11 @@ namespace TalvoVio
 
             try
             {
-                // Hours must be set before days so that the days handler sees the new hour value
+                // Days must be set before hours so that the hours handler sees the new day count
                 // when it enforces its one-hour floor. A value outside a control's range throws,
                 // and the catch leaves both controls unchanged.
-                nmrFlushWait.Value = temp % 24;
                 nmrWaitDays.Value = decimal.Truncate(temp / 24);
+                nmrFlushWait.Value = temp % 24;
             }
             catch
             {

@@ -292,8 +292,8 @@ namespace TalvoVio
 			// maybe we'll use it in the future, so be aware!
 			buf[11] = 0x48;
 			Array.Copy(Utility.formatTempFC(nmrErrorAlarm.Value, tempScale), 0, buf, 12, 2);
-			Array.Copy(Utility.formatTempRelativeFC(nmrUpperAlarm.Value, tempScale), 0, buf, 14, 2);
-			Array.Copy(Utility.formatTempRelativeFC(nmrLowerAlarm.Value, tempScale), 0, buf, 16, 2);
+			Array.Copy(Utility.formatTempRelativeFC(nmrLowerAlarm.Value, tempScale), 0, buf, 14, 2);
+			Array.Copy(Utility.formatTempRelativeFC(nmrUpperAlarm.Value, tempScale), 0, buf, 16, 2);
 			if (chkRelayAlarm.Checked)
 			{
 				// Because alarmData is the shared array, this updates Comms.valveSetup before the

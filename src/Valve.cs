@@ -159,7 +159,7 @@ namespace TalvoVio
             // fields are not updated.
             if ((valveData[0] & 0x80) == 0x80)	//if in setup mode display Test Screen
             {
-                mode = Comms.valvePrimaryData[1];
+                mode = valveData[1];
                 ServiceData test = new ServiceData(curUser, mode);
                 test.ShowDialog();
                 return;
@@ -167,9 +167,9 @@ namespace TalvoVio
 
             // Process the result
             temp = (valveData[1] << 8) + valveData[2];
-            // This path has no clamp, so a setpoint outside the limits read at start throws here.
+            // Clamped to the range as in the constructor, since NumericUpDown throws outside it.
             decTemp = Convert.ToDecimal (Utility.tempConvertFC(temp, tempScale));
-            nmrSetpoint.Value = decTemp;
+            nmrSetpoint.Value = Math.Max(nmrSetpoint.Minimum, Math.Min(nmrSetpoint.Maximum, decTemp));
 
             temp = (valveData[3] << 8) + valveData[4];
             decTemp = Convert.ToDecimal (Utility.tempConvertFC(temp, tempScale));
