@@ -245,12 +245,11 @@ namespace TalvoVio
             // they are not limited to VISIBLE_BARS.
             for (i = hsbGraph.Value, j = 0; i < dataPoints; i++)
             {
-                // Clamping writes back into recdData, so a later save logs clamped values for
-                // samples that have been drawn.
-                if (recdData[i] - OFFSET < 0) recdData[i] = OFFSET;
+                // Only the bar is clamped; recdData keeps the samples for a later save.
+                int bar = Math.Max(recdData[i] - OFFSET, 0);
                 grafix.FillRectangle(spBrush, X_ORIGIN + (int)j * BAR_WIDTH,
-                Y_ORIGIN - (recdData[i] - OFFSET), (int)AXIS_LENGTH,
-                recdData[i] - OFFSET);
+                Y_ORIGIN - bar, (int)AXIS_LENGTH,
+                bar);
                 j++;
             }
             grafix.DrawLine(pen, X_ORIGIN, Y_TOP, X_ORIGIN, Y_ORIGIN);

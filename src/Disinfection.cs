@@ -245,6 +245,8 @@ namespace TalvoVio
                 // the last-run details whether or not the send succeeded.
                 lblLastDisinfection.Visible = true;
                 lblBy.Visible = true;
+                lblDisinfectedWhen.Visible = true;
+                lblDisinfector.Visible = true;
                 lblHint.Visible = false;
                 btnTrigger.Enabled = false;
                 writeDisinfectData();

@@ -241,17 +241,9 @@ namespace TalvoVio
 
             int t;
             int offset;
-            string[] date, time;
-            Char[] separator = { '/', ':', '.', '-' };
-            string timeNow;
             DateTime now = DateTime.Now;
             byte[] time_result = new byte[4];
 
-            timeNow = now.ToShortDateString();
-            date = timeNow.Split(separator);
-            timeNow = now.ToLongTimeString();
-            time = timeNow.Split(separator);
-            Convert.ToInt16(date[2], 10);
             // Byte 0 is the year minus 2000 and byte 1 is the day of the month.
             time_result[0] = (byte)(now.Year - 2000);
             time_result[1] = (byte)now.Day;
@@ -259,10 +251,8 @@ namespace TalvoVio
             // 12. 1439 minutes at most, so they never overlap. March at 14:30 gives 3<<12 + 870 =
             // 13158, so byte 2 is 0x33 and byte 3 is 0x66.
             t = now.Month << 12;
-            // Hours and minutes are parsed from the culture's long time string split on the
-            // separators, so the first field is taken as the hour.
-            offset = Convert.ToInt16(time[0], 10) * 60;
-            offset += Convert.ToInt16(time[1], 10);
+            offset = now.Hour * 60;
+            offset += now.Minute;
             t += offset;
             time_result[3] = (byte)(t & 0xff);
             time_result[2] = (byte)(t >> 8);

@@ -17,6 +17,63 @@ namespace TalvoVio.Tests
             Get<Button>(form, name).PerformClick();
         }
 
+        /// <summary>Clicks a menu item of the form's main menu.</summary>
+        public static void Menu(Form form, string name)
+        {
+            Item(form.MainMenuStrip.Items, name).PerformClick();
+        }
+
+        static ToolStripItem Item(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                ToolStripMenuItem menu = item as ToolStripMenuItem;
+                ToolStripItem found = item.Name == name ? item : menu == null ? null : Item(menu.DropDownItems, name);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>Types a file name into a file dialog and presses its Save or Open button.</summary>
+        public static void Choose(Form dialog, string path)
+        {
+            foreach (Control c in All(dialog))
+            {
+                if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox))
+                    c.Text = path;
+            }
+            foreach (Control c in All(dialog))
+            {
+                if (c is Button && (c.Text == "Save" || c.Text == "Open"))
+                {
+                    ((Button)c).PerformClick();
+                    return;
+                }
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                    yield return d;
+            }
+        }
+
+        /// <summary>Runs the message loop until the condition holds or the time is up.</summary>
+        public static void WaitFor(Func<bool> condition, int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
         /// <summary>When a modal window whose type name is typeName opens, hands it to answer and
         /// closes it with the given result.</summary>
         public static void Answer(string typeName, Action<Form> answer, DialogResult result = DialogResult.OK)
@@ -30,8 +87,11 @@ namespace TalvoVio.Tests
                     {
                         timer.Stop();
                         answer(f);
-                        f.DialogResult = result;
-                        f.Close();
+                        if (f.Visible)
+                        {
+                            f.DialogResult = result;
+                            f.Close();
+                        }
                         return;
                     }
                 }
