@@ -72,7 +72,15 @@ namespace TalvoVio
         private bool tempScale;
         bool writing, armTime, sentOK, read;
         string lang, strDate, strTime, strLocation, path_save;
-        public static string[] helptext;
+        public static string[] helptext = { "",
+            "Options: the setpoint source (internal, or an external 4-20mA signal), the display units, the address system, the temperature offset and the disinfection timeout. Write sends them to the valve.",
+            "Disinfection: Arm, then Trigger within the time shown to start a thermal disinfection. Abort stops it; Cool Down ends it and shows the last run. Disinfection must be enabled in the options.",
+            "Engineer: calibration, commissioning (date and location) and service records. This data must be written for each individual valve.",
+            "Setpoints: the maximum, minimum and default outlet setpoints, the error temperature and the alarms above and below the setpoint. Write sends them to the valve.",
+            "Temperatures: the outlet, hot and cold inlet temperatures as last read, and the setpoint. Set sends the setpoint at once; Reset to Default restores the default setpoint.",
+            "Valve information: serial number, date of manufacture and firmware version.",
+            "",
+            "Contents: Read fetches the valve's data and Write sends the screen's data to it. File Open and Save keep a recipe in a .rcp file; Defaults loads the factory settings. Each panel's ? button explains that panel." };
         private bool firstTime;
         DateTime date;
 
@@ -177,6 +185,8 @@ namespace TalvoVio
                 }
             }
 
+            // As in btnRead_Click: the range set-up in refreshScreen must not overwrite the data.
+            scaleSet = true;
             refreshScreen();
             writeDisinfectData();
         }
@@ -671,7 +681,6 @@ namespace TalvoVio
 
             data = (disinfectTemp[0] << 8) + disinfectTemp[1];
             decTemp = Utility.tempConvertFC(data, tempScale);
-            nmrDisinfectionSetpoint.Value = decTemp;
 
             if (decTemp <= nmrDisinfectionSetpoint.Maximum && decTemp >= nmrDisinfectionSetpoint.Minimum)
                 nmrDisinfectionSetpoint.Value = decTemp;
@@ -865,8 +874,8 @@ namespace TalvoVio
                 Array.Copy(Utility.formatTempFC(nmrDefault.Value, tempScale), 0, buffer, 9, 2);
                 buffer[11] = 0x48;
                 Array.Copy(Utility.formatTempFC(nmrErrorAlarm.Value, tempScale), 0, buffer, 12, 2);
-                Array.Copy(Utility.formatTempRelativeFC(nmrUpperAlarm.Value, tempScale), 0, buffer, 14, 2);
-                Array.Copy(Utility.formatTempRelativeFC(nmrLowerAlarm.Value, tempScale), 0, buffer, 16, 2);
+                Array.Copy(Utility.formatTempRelativeFC(nmrLowerAlarm.Value, tempScale), 0, buffer, 14, 2);
+                Array.Copy(Utility.formatTempRelativeFC(nmrUpperAlarm.Value, tempScale), 0, buffer, 16, 2);
                 if (chkRelayAlarm.Checked == true) alarmData[8] |= 0x10; else alarmData[8] &= 0xef;
                 SByte offset = 0;
                 try { offset = (SByte)Utility.formatTempRelativeFC(Convert.ToDecimal(txtOffset.Text), tempScale)[1]; }
@@ -1459,7 +1468,7 @@ namespace TalvoVio
                 File.WriteAllBytes(path_save, data);
                 Array.Copy(data, 1, valveData, 1, 2);
                 Array.Copy(data, 3, outletData, 0, 8);
-                Array.Copy(data, 11, alarmData, 0, 12);
+                Array.Copy(data, 11, alarmData, 1, 11);
             }
         }
         #endregion
