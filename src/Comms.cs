@@ -591,7 +591,9 @@ namespace TalvoVio
         
         private void commsTimer_Tick(object sender, EventArgs e)
         { 
-            m_cli.Close();
+            // The instance made at start (Comms(access, user)) never opened a client.
+            if (m_cli != null)
+                m_cli.Close();
             commsTimer.Enabled = false;
         }
     }

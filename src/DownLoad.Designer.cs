@@ -25,6 +25,11 @@ namespace TalvoVio
             this.lblPoint = new System.Windows.Forms.Label();
             this.btnRecipe = new System.Windows.Forms.Button();
             this.btnTitanRecipe = new System.Windows.Forms.Button();
+            this.btnDownload = new System.Windows.Forms.Button();
+            this.btn3 = new System.Windows.Forms.Button();
+            this.btn4 = new System.Windows.Forms.Button();
+            this.btn5 = new System.Windows.Forms.Button();
+            this.btn7 = new System.Windows.Forms.Button();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -84,10 +89,50 @@ namespace TalvoVio
             this.btnTitanRecipe.UseVisualStyleBackColor = true;
             this.btnTitanRecipe.Click += new System.EventHandler(this.btnTitanRecipe_Click);
             // 
+            // btnDownload
+            // 
+            resources.ApplyResources(this.btnDownload, "btnDownload");
+            this.btnDownload.Name = "btnDownload";
+            this.btnDownload.UseVisualStyleBackColor = true;
+            this.btnDownload.Click += new System.EventHandler(this.btnDownload_Click);
+            // 
+            // btn3
+            // 
+            resources.ApplyResources(this.btn3, "btn3");
+            this.btn3.Name = "btn3";
+            this.btn3.UseVisualStyleBackColor = true;
+            this.btn3.Click += new System.EventHandler(this.btn3_Click);
+            // 
+            // btn4
+            // 
+            resources.ApplyResources(this.btn4, "btn4");
+            this.btn4.Name = "btn4";
+            this.btn4.UseVisualStyleBackColor = true;
+            this.btn4.Click += new System.EventHandler(this.btn4_Click);
+            // 
+            // btn5
+            // 
+            resources.ApplyResources(this.btn5, "btn5");
+            this.btn5.Name = "btn5";
+            this.btn5.UseVisualStyleBackColor = true;
+            this.btn5.Click += new System.EventHandler(this.btn5_Click);
+            // 
+            // btn7
+            // 
+            resources.ApplyResources(this.btn7, "btn7");
+            this.btn7.Name = "btn7";
+            this.btn7.UseVisualStyleBackColor = true;
+            this.btn7.Click += new System.EventHandler(this.btn7_Click);
+            // 
             // DownLoad
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.btn7);
+            this.Controls.Add(this.btn5);
+            this.Controls.Add(this.btn4);
+            this.Controls.Add(this.btn3);
+            this.Controls.Add(this.btnDownload);
             this.Controls.Add(this.btnTitanRecipe);
             this.Controls.Add(this.btnRecipe);
             this.Controls.Add(this.lblPoint);
@@ -115,5 +160,10 @@ namespace TalvoVio
         private System.Windows.Forms.Label lblPoint;
         private System.Windows.Forms.Button btnRecipe;
         private System.Windows.Forms.Button btnTitanRecipe;
+        private System.Windows.Forms.Button btnDownload;
+        private System.Windows.Forms.Button btn3;
+        private System.Windows.Forms.Button btn4;
+        private System.Windows.Forms.Button btn5;
+        private System.Windows.Forms.Button btn7;
     }
 }

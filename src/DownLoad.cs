@@ -33,6 +33,7 @@ namespace TalvoVio
             InitializeComponent();
             btn1.Text = LocRM.GetString("strShowerSet");
             btn2.Text = LocRM.GetString("strBathSet");
+            btnDownload.Text = LocRM.GetString("strReadValve");
 
             accessLevel = access;
             userID = user;
@@ -77,8 +78,7 @@ namespace TalvoVio
             if (Comms.valveModel == SATURN)
             {
                 string strHeading = LocRM.GetString("strBath");
-                // outlets is never assigned in this class, so it stays 0, the Bath heading never
-                // switches to fixed, and FlowTimes receives 0.
+                // outlets holds the outlet bits of the last Saturn read: 3 is both outlets.
                 if (outlets == 3) strHeading = LocRM.GetString("strFixed");
                 Bath bath = new Bath(accessLevel, strHeading);
                 bath.ShowDialog();
@@ -147,6 +147,7 @@ namespace TalvoVio
             }
             if (Comms.valveModel == SATURN)
             {
+                outlets = Comms.valveConfig[1] & 0x03;
                 // The Saturn recipe opens modeless and maximised, while the Titan path opens
                 // modally after relabelling the buttons for Titan functions.
                 Recipe_Saturn recipe = new Recipe_Saturn(userID, accessLevel, valveErrorCode);
@@ -160,7 +161,7 @@ namespace TalvoVio
                 btn1.Visible = true;
                 btn2.Text = LocRM.GetString("strDisinfection");
                 btn2.Visible = true;
-                Recipe_Titan recipeTitan = new Recipe_Titan(userID, accessLevel);
+                Recipe_Titan recipeTitan = new Recipe_Titan(userID, accessLevel, valveErrorCode);
                 recipeTitan.ShowDialog();
             }
         }

@@ -83,7 +83,8 @@ namespace TalvoVio.Tests
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f.GetType().Name == typeName && f.Visible)
+                    // An empty type name takes any modal window.
+                    if ((f.GetType().Name == typeName || (typeName == "" && f.Modal)) && f.Visible)
                     {
                         timer.Stop();
                         answer(f);
