@@ -277,7 +277,7 @@ namespace TalvoVio
             btnCommission.Text = LocRM.GetString("strCommission");
             btnService.Text = LocRM.GetString("strServiced");
             lblOutlet1.Text = LocRM.GetString("strOutlet1");
-            lblOutlet2.Text = LocRM.GetString("strOutlet1"); 
+            lblOutlet2.Text = LocRM.GetString("strOutlet2"); 
             lblSetpoints.Text = LocRM.GetString("strSetpointC");
             lblSetpoints2.Text = LocRM.GetString("strSetpointC");
 
@@ -441,7 +441,7 @@ namespace TalvoVio
                     pnlShower.Visible = true;
                     pnlBath.Location = new Point(270, 91);
                     pnlService.Location = new Point(770, 91);
-                    moveInfoPanel(520);
+                    moveInfoPanel(770);
 
                     pnlDisinfection.Location = new Point(520, 91);
 					break;
@@ -478,8 +478,8 @@ namespace TalvoVio
 			// Values outside the spinner range throw. The catch leaves the previous values shown.
 			try
 			{
-				nmrWaitHours.Value = Convert.ToDecimal(raw % 24);
 				nmrWaitDays.Value = Convert.ToDecimal(raw / 24);
+				nmrWaitHours.Value = Convert.ToDecimal(raw % 24);
 			}
 			catch
 			{
@@ -583,10 +583,10 @@ namespace TalvoVio
 
 				raw = (bathData[6] << 8) + bathData[7];
 				value = Utility.tempConvertFCSaturn(raw, this.tempScale);
-				if (value <= this.nmrOutlet2Default.Maximum && value >= this.nmrOutlet1Default.Minimum)
+				if (value <= this.nmrOutlet2Default.Maximum && value >= this.nmrOutlet2Default.Minimum)
                     nmrOutlet2Default.Value = value;
 				else
-					nmrOutlet2Default.Value = this.nmrOutlet1Default.Minimum;
+					nmrOutlet2Default.Value = this.nmrOutlet2Default.Minimum;
 			}
 			catch
 			{}
@@ -967,9 +967,9 @@ namespace TalvoVio
 				Array.Copy(Utility.formatInt((nmrWaitDays.Value * 24 + nmrWaitHours.Value) * 60), 0, sendBytes, 5, 2);
 				Array.Copy(Utility.formatInt(nmrFlushTime.Value), 0, sendBytes, 7, 2);
 				
-				Array.Copy(Utility.formatTempFC(nmrFlushTemp.Value, this.tempScale), 0, sendBytes, 9, 2);
+				Array.Copy(Utility.formatTempFC_Sense(nmrFlushTemp.Value, this.tempScale), 0, sendBytes, 9, 2);
 				// assume the worst
-				Array.Copy(Utility.formatTempFC(80, this.tempScale), 0, sendBytes, 0x0B, 2);
+				Array.Copy(Utility.formatTempFC_Sense(80, this.tempScale), 0, sendBytes, 0x0B, 2);
 				
 				// Store the bits that were sent in valveData for future writes
 				
@@ -1364,18 +1364,18 @@ namespace TalvoVio
 			
 			checkData();
 			
-			// The combo index is stored as the type byte, so the reduced-flow bit is not kept in
-			// saved files.
-			disinfectionConfig[0] = (byte) cboType.SelectedIndex;
+			// The type byte as the write builds it: bit 0 the exponential cycle, bit 7 reduced flow.
+			disinfectionConfig[0] = (byte) (cboType.SelectedIndex | (chkFlow.Checked ? 0x80 : 0));
 			disinfectionConfig[2] = (byte) nmrLowerTemp.Value;
 			disinfectionConfig[3] = (byte) nmrUpperTemp.Value;
 			disinfectionConfig[4] = (byte) nmrMaxTime.Value;
 			disinfectionConfig[5] = (byte) nmrWarmupTime.Value;
 			
+			// The points start at index 8, where the write's copy puts them.
 			if (cboType.SelectedIndex == 1)
-				Array.Copy(Exponential(), 0, disinfectionConfig, SENSE_VALVES, noDataPoints);
+				Array.Copy(Exponential(), 0, disinfectionConfig, 8, noDataPoints);
 			else
-				Array.Copy(Standard(), 0, disinfectionConfig, SENSE_VALVES, noDataPoints);
+				Array.Copy(Standard(), 0, disinfectionConfig, 8, noDataPoints);
 			disinfectionConfig[1] = noDataPoints;
 			
 			// The same × 1.1 scaling as the valve write, so that files and valves read back
