@@ -6,11 +6,6 @@ namespace TalvoVio.Tests
 {
     public class OutletScreenTests
     {
-        static NumericUpDown Number(Form screen, string name)
-        {
-            return Screen.Get<NumericUpDown>(screen, name);
-        }
-
         static int Saturn(byte[] block, int index)
         {
             return Utility.tempRevert(block[index], block[index + 1]);
@@ -24,12 +19,12 @@ namespace TalvoVio.Tests
             using (Outlet screen = new Outlet(2, "Outlet"))
             {
                 screen.Show();
-                Assert.Equal(46, Number(screen, "nmrMax").Value);
-                Number(screen, "nmrMin").Value = 49;
-                Assert.Equal(43, Number(screen, "nmrMin").Value);
-                Number(screen, "nmrMin").Value = 36;
-                Number(screen, "nmrMax").Value = 45;
-                Number(screen, "nmrDefault").Value = 40;
+                Assert.Equal(46, Screen.Number(screen, "nmrMax").Value);
+                Screen.Number(screen, "nmrMin").Value = 49;
+                Assert.Equal(43, Screen.Number(screen, "nmrMin").Value);
+                Screen.Number(screen, "nmrMin").Value = 36;
+                Screen.Number(screen, "nmrMax").Value = 45;
+                Screen.Number(screen, "nmrDefault").Value = 40;
                 Screen.Get<CheckBox>(screen, "chkFullCold").Checked = true;
                 Screen.Click(screen, "btnWrite");
             }
@@ -41,9 +36,9 @@ namespace TalvoVio.Tests
             {
                 screen.Show();
                 Screen.Click(screen, "btnRead");
-                Assert.Equal(45, Number(screen, "nmrMax").Value);
-                Assert.Equal(36, Number(screen, "nmrMin").Value);
-                Assert.Equal(40, Number(screen, "nmrDefault").Value);
+                Assert.Equal(45, Screen.Number(screen, "nmrMax").Value);
+                Assert.Equal(36, Screen.Number(screen, "nmrMin").Value);
+                Assert.Equal(40, Screen.Number(screen, "nmrDefault").Value);
                 Assert.True(Screen.Get<CheckBox>(screen, "chkFullCold").Checked);
             }
         }
@@ -56,8 +51,8 @@ namespace TalvoVio.Tests
             using (Bath screen = new Bath(2, "Bath"))
             {
                 screen.Show();
-                Assert.Equal(44, Number(screen, "nmrMax").Value);
-                Number(screen, "nmrDefault").Value = 42;
+                Assert.Equal(44, Screen.Number(screen, "nmrMax").Value);
+                Screen.Number(screen, "nmrDefault").Value = 42;
                 Screen.Get<CheckBox>(screen, "chkFullCold").Checked = true;
                 Screen.Click(screen, "btnWrite");
             }
@@ -68,7 +63,7 @@ namespace TalvoVio.Tests
             {
                 screen.Show();
                 Screen.Click(screen, "btnRead");
-                Assert.Equal(42, Number(screen, "nmrDefault").Value);
+                Assert.Equal(42, Screen.Number(screen, "nmrDefault").Value);
             }
         }
 
@@ -86,12 +81,12 @@ namespace TalvoVio.Tests
             using (FlowTimes screen = new FlowTimes(3))
             {
                 screen.Show();
-                Assert.Equal(1, Number(screen, "nmrFlow1Mins").Value);
-                Assert.Equal(30, Number(screen, "nmrFlow1Secs").Value);
-                Number(screen, "nmrFlow2Mins").Value = 0;
-                Assert.Equal(5, Number(screen, "nmrFlow2Secs").Value);
-                Number(screen, "nmrFlow2Mins").Value = 2;
-                Number(screen, "nmrFlow2Secs").Value = 15;
+                Assert.Equal(1, Screen.Number(screen, "nmrFlow1Mins").Value);
+                Assert.Equal(30, Screen.Number(screen, "nmrFlow1Secs").Value);
+                Screen.Number(screen, "nmrFlow2Mins").Value = 0;
+                Assert.Equal(5, Screen.Number(screen, "nmrFlow2Secs").Value);
+                Screen.Number(screen, "nmrFlow2Mins").Value = 2;
+                Screen.Number(screen, "nmrFlow2Secs").Value = 15;
                 Screen.Click(screen, "btnWrite");
             }
             byte[] times = new Comms().fetchData(0, Utility.INTERFACE_READ);
@@ -101,7 +96,7 @@ namespace TalvoVio.Tests
             {
                 screen.Show();
                 Screen.Click(screen, "btnRead");
-                Assert.Equal(15, Number(screen, "nmrFlow2Secs").Value);
+                Assert.Equal(15, Screen.Number(screen, "nmrFlow2Secs").Value);
             }
         }
     }

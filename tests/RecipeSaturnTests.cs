@@ -17,16 +17,6 @@ namespace TalvoVio.Tests
             return screen;
         }
 
-        static NumericUpDown Number(Form screen, string name)
-        {
-            return Screen.Get<NumericUpDown>(screen, name);
-        }
-
-        static byte[] Read(byte command)
-        {
-            return new Comms().fetchData(0, command);
-        }
-
         [Fact]
         public void ReadValveOpensTheSaturnRecipeAndTheButtonsOpenTheSaturnScreens()
         {
@@ -38,7 +28,7 @@ namespace TalvoVio.Tests
                 Recipe_Saturn recipe = null;
                 foreach (Form f in Application.OpenForms)
                     recipe = f as Recipe_Saturn ?? recipe;
-                Assert.Equal(46, Number(recipe, "nmrOutlet1Max").Value);
+                Assert.Equal(46, Screen.Number(recipe, "nmrOutlet1Max").Value);
                 Assert.Equal("Outlet 2", Screen.Get<Label>(recipe, "lblOutlet2").Text);
                 Assert.Equal("Ward 7 Shower", Screen.Get<TextBox>(recipe, "txtLocation").Text);
                 recipe.Dispose();
@@ -83,33 +73,33 @@ namespace TalvoVio.Tests
         {
             using (Recipe_Saturn screen = Open())
             {
-                Number(screen, "nmrFlushTemp").Value = 65;
-                Number(screen, "nmrOutlet1Max").Value = 45;
-                Number(screen, "nmrOutlet2Default").Value = 42;
-                Number(screen, "nmrFlow2Secs").Value = 45;
-                Number(screen, "nmrLowerTemp").Value = 62;
+                Screen.Number(screen, "nmrFlushTemp").Value = 65;
+                Screen.Number(screen, "nmrOutlet1Max").Value = 45;
+                Screen.Number(screen, "nmrOutlet2Default").Value = 42;
+                Screen.Number(screen, "nmrFlow2Secs").Value = 45;
+                Screen.Number(screen, "nmrLowerTemp").Value = 62;
                 Screen.Click(screen, "btnWrite");
                 Assert.Equal("Done", Screen.Get<TextBox>(screen, "txtStatus").Text);
             }
-            byte[] valve = Read(0x0B);
+            byte[] valve = ValveFixture.Read(0x0B);
             Assert.Equal(65, Utility.tempRevert(valve[6], valve[7]));
-            Assert.Equal(45, Utility.tempRevert(Read(0x0C)[5], Read(0x0C)[6]));
-            Assert.Equal(42, Utility.tempRevert(Read(0x0D)[6], Read(0x0D)[7]));
-            Assert.Equal(165, (Read(0x17)[2] << 8) + Read(0x17)[3]);
-            Assert.Equal(62, Read(0x18)[2]);
+            Assert.Equal(45, Utility.tempRevert(ValveFixture.Read(0x0C)[5], ValveFixture.Read(0x0C)[6]));
+            Assert.Equal(42, Utility.tempRevert(ValveFixture.Read(0x0D)[6], ValveFixture.Read(0x0D)[7]));
+            Assert.Equal(165, (ValveFixture.Read(0x17)[2] << 8) + ValveFixture.Read(0x17)[3]);
+            Assert.Equal(62, ValveFixture.Read(0x18)[2]);
 
             Comms.volatileValveData = new byte[10];
             using (Recipe_Saturn screen = new Recipe_Saturn(77, 2, 0))
             {
                 screen.Show();
-                Number(screen, "nmrWaitDays").Value = 0;
-                Number(screen, "nmrWaitHours").Value = 5;
+                Screen.Number(screen, "nmrWaitDays").Value = 0;
+                Screen.Number(screen, "nmrWaitHours").Value = 5;
                 Screen.Click(screen, "btnRead");
-                Assert.Equal(65, Number(screen, "nmrFlushTemp").Value);
-                Assert.Equal(45, Number(screen, "nmrOutlet1Max").Value);
+                Assert.Equal(65, Screen.Number(screen, "nmrFlushTemp").Value);
+                Assert.Equal(45, Screen.Number(screen, "nmrOutlet1Max").Value);
                 // 2880 minutes: 2 days 0 hours.
-                Assert.Equal(2, Number(screen, "nmrWaitDays").Value);
-                Assert.Equal(0, Number(screen, "nmrWaitHours").Value);
+                Assert.Equal(2, Screen.Number(screen, "nmrWaitDays").Value);
+                Assert.Equal(0, Screen.Number(screen, "nmrWaitHours").Value);
             }
         }
 
@@ -118,19 +108,19 @@ namespace TalvoVio.Tests
         {
             using (Recipe_Saturn screen = Open())
             {
-                Number(screen, "nmrCalibration").Value = 90;
+                Screen.Number(screen, "nmrCalibration").Value = 90;
                 Screen.Answer("MessageBoxForm", f => { });
                 Screen.Click(screen, "btnCalibrate");
-                Assert.Equal(90, Read(0x15)[0]);
+                Assert.Equal(90, ValveFixture.Read(0x15)[0]);
 
                 Screen.Get<TextBox>(screen, "txtLocation").Text = "Ward 8";
                 Screen.Answer("MessageBoxForm", f => { });
                 Screen.Click(screen, "btnCommission");
-                Assert.Equal("Ward 8", System.Text.Encoding.ASCII.GetString(Read(0x44), 0, 6));
+                Assert.Equal("Ward 8", System.Text.Encoding.ASCII.GetString(ValveFixture.Read(0x44), 0, 6));
 
                 Screen.Answer("MessageBoxForm", f => { });
                 Screen.Click(screen, "btnService");
-                byte[] service = Read(0x4D);
+                byte[] service = ValveFixture.Read(0x4D);
                 Assert.Equal(DateTime.Now.Day, service[1]);
                 Assert.Equal(77, (service[4] << 8) + service[5]);
             }
@@ -152,7 +142,7 @@ namespace TalvoVio.Tests
                 Button trigger = Screen.Get<Button>(screen, "btnTrigger");
                 Screen.WaitFor(() => trigger.Enabled, 6000);
                 trigger.PerformClick();
-                byte[] last = Read(0x49);
+                byte[] last = ValveFixture.Read(0x49);
                 Assert.Equal(DateTime.Now.Day, last[1]);
                 Assert.Equal(77, (last[4] << 8) + last[5]);
             }
@@ -166,22 +156,22 @@ namespace TalvoVio.Tests
             using (Recipe_Saturn screen = Open())
             {
                 Screen.Get<ComboBox>(screen, "cboType").SelectedIndex = 1;
-                Number(screen, "nmrUpperTemp").Value = 65;
+                Screen.Number(screen, "nmrUpperTemp").Value = 65;
                 Screen.Get<CheckBox>(screen, "chkFlow").Checked = true;
-                Number(screen, "nmrOutlet1Max").Value = 44;
+                Screen.Number(screen, "nmrOutlet1Max").Value = 44;
                 Screen.Answer("DialogForm", dialog => Screen.Choose(dialog, path));
                 Screen.Menu(screen, "mnuFileSave");
 
                 Screen.Get<ComboBox>(screen, "cboType").SelectedIndex = 0;
                 Screen.Get<CheckBox>(screen, "chkFlow").Checked = false;
-                Number(screen, "nmrOutlet1Max").Value = 48;
+                Screen.Number(screen, "nmrOutlet1Max").Value = 48;
                 Screen.Answer("DialogForm", dialog => Screen.Choose(dialog, path));
                 Screen.Menu(screen, "openToolStripMenuItem");
                 Assert.Equal(1, Screen.Get<ComboBox>(screen, "cboType").SelectedIndex);
                 Assert.True(Screen.Get<CheckBox>(screen, "chkFlow").Checked);
-                Assert.Equal(65, Number(screen, "nmrUpperTemp").Value);
-                Assert.Equal(5, Number(screen, "nmrLowerTime").Value);
-                Assert.Equal(44, Number(screen, "nmrOutlet1Max").Value);
+                Assert.Equal(65, Screen.Number(screen, "nmrUpperTemp").Value);
+                Assert.Equal(5, Screen.Number(screen, "nmrLowerTime").Value);
+                Assert.Equal(44, Screen.Number(screen, "nmrOutlet1Max").Value);
             }
         }
     }

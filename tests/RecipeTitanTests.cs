@@ -16,38 +16,28 @@ namespace TalvoVio.Tests
             return screen;
         }
 
-        static NumericUpDown Number(Form screen, string name)
-        {
-            return Screen.Get<NumericUpDown>(screen, name);
-        }
-
-        static byte[] Read(byte command)
-        {
-            return new Comms().fetchData(0, command);
-        }
-
         [Fact]
         public void OpensOnTheValvesValuesAndLoadsTheDefaults()
         {
             using (Recipe_Titan screen = Open())
             {
-                Assert.Equal(41, Number(screen, "nmrSetpoint").Value);
-                Assert.Equal(46, Number(screen, "nmrMax").Value);
-                Assert.Equal(3, Number(screen, "nmrLowerAlarm").Value);
-                Assert.Equal(5, Number(screen, "nmrUpperAlarm").Value);
-                Assert.Equal(70, Number(screen, "nmrDisinfectionSetpoint").Value);
+                Assert.Equal(41, Screen.Number(screen, "nmrSetpoint").Value);
+                Assert.Equal(46, Screen.Number(screen, "nmrMax").Value);
+                Assert.Equal(3, Screen.Number(screen, "nmrLowerAlarm").Value);
+                Assert.Equal(5, Screen.Number(screen, "nmrUpperAlarm").Value);
+                Assert.Equal(70, Screen.Number(screen, "nmrDisinfectionSetpoint").Value);
                 Assert.Equal("Ward 3 Basin 2", Screen.Get<TextBox>(screen, "txtLocation").Text);
                 // The factory defaults are in deg F.
                 Screen.Menu(screen, "mnuDefaults");
                 Assert.True(Screen.Get<RadioButton>(screen, "rdoF").Checked);
-                Assert.Equal(158, Number(screen, "nmrSetpoint").Value);
+                Assert.Equal(158, Screen.Number(screen, "nmrSetpoint").Value);
             }
             // Without a valve, the screen opens on the factory defaults, alarms included.
             using (Recipe_Titan screen = new Recipe_Titan(77, 2))
             {
                 screen.Show();
-                Assert.Equal(4, Number(screen, "nmrLowerAlarm").Value);
-                Assert.Equal(4, Number(screen, "nmrUpperAlarm").Value);
+                Assert.Equal(4, Screen.Number(screen, "nmrLowerAlarm").Value);
+                Assert.Equal(4, Screen.Number(screen, "nmrUpperAlarm").Value);
             }
         }
 
@@ -56,9 +46,9 @@ namespace TalvoVio.Tests
         {
             using (Recipe_Titan screen = Open())
             {
-                Number(screen, "nmrLowerAlarm").Value = 2;
-                Number(screen, "nmrUpperAlarm").Value = 4;
-                Number(screen, "nmrMax").Value = 45;
+                Screen.Number(screen, "nmrLowerAlarm").Value = 2;
+                Screen.Number(screen, "nmrUpperAlarm").Value = 4;
+                Screen.Number(screen, "nmrMax").Value = 45;
                 Screen.Click(screen, "btnWrite");
             }
             byte[] block = new Comms().fetchData(9, 14);
@@ -70,9 +60,9 @@ namespace TalvoVio.Tests
             {
                 screen.Show();
                 Screen.Click(screen, "btnRead");
-                Assert.Equal(45, Number(screen, "nmrMax").Value);
-                Assert.Equal(2, Number(screen, "nmrLowerAlarm").Value);
-                Assert.Equal(4, Number(screen, "nmrUpperAlarm").Value);
+                Assert.Equal(45, Screen.Number(screen, "nmrMax").Value);
+                Assert.Equal(2, Screen.Number(screen, "nmrLowerAlarm").Value);
+                Assert.Equal(4, Screen.Number(screen, "nmrUpperAlarm").Value);
             }
         }
 
@@ -81,19 +71,19 @@ namespace TalvoVio.Tests
         {
             using (Recipe_Titan screen = Open())
             {
-                Number(screen, "nmrSetpoint").Value = 39;
+                Screen.Number(screen, "nmrSetpoint").Value = 39;
                 Screen.Click(screen, "btnSet");
-                Assert.Equal(390, (Read(1)[1] << 8) + Read(1)[2]);
+                Assert.Equal(390, (ValveFixture.Read(1)[1] << 8) + ValveFixture.Read(1)[2]);
 
                 Button onOff = Screen.Get<Button>(screen, "btnValveOnOff");
                 onOff.Enabled = true;       // enabled by a Read or an opened recipe
                 onOff.PerformClick();
-                Assert.Equal(1, Read(1)[0] & 1);
+                Assert.Equal(1, ValveFixture.Read(1)[0] & 1);
                 Assert.Equal("On line", Screen.Get<TextBox>(screen, "txtValveStatus").Text);
                 bool waited = false;
                 Screen.Answer("WaitWindow", f => waited = true, DialogResult.None);
                 onOff.PerformClick();
-                Assert.Equal(0, Read(1)[0] & 1);
+                Assert.Equal(0, ValveFixture.Read(1)[0] & 1);
                 Assert.True(waited);
                 Assert.Equal("Off line", Screen.Get<TextBox>(screen, "txtValveStatus").Text);
             }
@@ -104,21 +94,21 @@ namespace TalvoVio.Tests
         {
             using (Recipe_Titan screen = Open())
             {
-                Number(screen, "nmrCalibration").Value = 120;
+                Screen.Number(screen, "nmrCalibration").Value = 120;
                 Screen.Answer("MessageBoxForm", f => { });
                 Screen.Click(screen, "btnCalibrate");
-                Assert.Equal(120, Read(0x15)[0]);
+                Assert.Equal(120, ValveFixture.Read(0x15)[0]);
 
                 Screen.Get<TextBox>(screen, "txtLocation").Text = "Ward 9";
                 Screen.Answer("MessageBoxForm", f => { });
                 Screen.Click(screen, "btnCommission");
-                byte[] commission = Read(0x43);
+                byte[] commission = ValveFixture.Read(0x43);
                 Assert.Equal(DateTime.Now.Day, commission[1]);
                 Assert.Equal("Ward 9", System.Text.Encoding.ASCII.GetString(commission, 4, 6));
 
                 Screen.Answer("MessageBoxForm", f => { });
                 Screen.Click(screen, "btnService");
-                byte[] service = Read(0x4D);
+                byte[] service = ValveFixture.Read(0x4D);
                 Assert.Equal(DateTime.Now.Day, service[1]);
                 Assert.Equal(77, (service[4] << 8) + service[5]);
             }
@@ -133,7 +123,7 @@ namespace TalvoVio.Tests
                 Button trigger = Screen.Get<Button>(screen, "btnTrigger");
                 Screen.WaitFor(() => trigger.Enabled, 5000);
                 trigger.PerformClick();
-                Assert.Equal(77, (Read(0x4A)[0] << 8) + Read(0x4A)[1]);
+                Assert.Equal(77, (ValveFixture.Read(0x4A)[0] << 8) + ValveFixture.Read(0x4A)[1]);
                 Screen.Click(screen, "btnClear");
                 Assert.Equal("OK", Screen.Get<TextBox>(screen, "txtSending").Text);
                 Screen.Click(screen, "btnLog");
@@ -149,7 +139,7 @@ namespace TalvoVio.Tests
             File.Delete(path);
             using (Recipe_Titan screen = Open())
             {
-                Number(screen, "nmrMax").Value = 44;
+                Screen.Number(screen, "nmrMax").Value = 44;
                 Screen.Answer("DialogForm", dialog => Screen.Choose(dialog, path));
                 Screen.Menu(screen, "mnuFilesave");
                 Assert.Equal(0x02, File.ReadAllBytes(path)[0]);
@@ -157,13 +147,13 @@ namespace TalvoVio.Tests
                 Assert.Equal(0x48, Comms.valveSetup[0]);
                 Assert.Equal(0x10, Comms.valveSetup[8]);
 
-                Number(screen, "nmrMax").Value = 50;
-                Number(screen, "nmrLowerAlarm").Value = 1;
+                Screen.Number(screen, "nmrMax").Value = 50;
+                Screen.Number(screen, "nmrLowerAlarm").Value = 1;
                 Screen.Answer("DialogForm", dialog => Screen.Choose(dialog, path));
                 Screen.Menu(screen, "mnuFileOpen");
-                Assert.Equal(44, Number(screen, "nmrMax").Value);
-                Assert.Equal(3, Number(screen, "nmrLowerAlarm").Value);
-                Assert.Equal(5, Number(screen, "nmrUpperAlarm").Value);
+                Assert.Equal(44, Screen.Number(screen, "nmrMax").Value);
+                Assert.Equal(3, Screen.Number(screen, "nmrLowerAlarm").Value);
+                Assert.Equal(5, Screen.Number(screen, "nmrUpperAlarm").Value);
             }
         }
 

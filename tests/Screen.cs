@@ -12,6 +12,11 @@ namespace TalvoVio.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
+        public static NumericUpDown Number(Control form, string name)
+        {
+            return Get<NumericUpDown>(form, name);
+        }
+
         public static void Click(Control form, string name)
         {
             Get<Button>(form, name).PerformClick();

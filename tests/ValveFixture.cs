@@ -10,6 +10,12 @@ namespace TalvoVio.Tests
     /// stand-in at it, as the README's start commands do.</summary>
     static class ValveFixture
     {
+        /// <summary>A single read of one register, as the screens make it.</summary>
+        public static byte[] Read(byte command)
+        {
+            return new Comms().fetchData(0, command);
+        }
+
         public static void Start(string file)
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
