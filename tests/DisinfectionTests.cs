@@ -41,7 +41,7 @@ namespace TalvoVio.Tests
 
                 ArmAndTrigger(screen);
                 DateTime now = DateTime.Now;
-                byte[] last = new Comms().fetchData(0, 0x49);
+                byte[] last = ValveFixture.Read(0x49);
                 Assert.Equal(new byte[] { (byte)(now.Year - 2000), (byte)now.Day }, new[] { last[0], last[1] });
                 Assert.InRange(((last[2] & 0x0F) << 8) + last[3], now.Hour * 60 + now.Minute - 1, now.Hour * 60 + now.Minute);
                 Assert.Equal(77, (last[4] << 8) + last[5]);

@@ -28,7 +28,7 @@ namespace TalvoVio.Tests
                 Screen.Get<CheckBox>(screen, "chkFullCold").Checked = true;
                 Screen.Click(screen, "btnWrite");
             }
-            byte[] shower = new Comms().fetchData(0, Utility.SHOWER_READ);
+            byte[] shower = ValveFixture.Read(Utility.SHOWER_READ);
             Assert.Equal(new[] { 45, 36, 40, 1 }, new[] { Saturn(shower, 5), Saturn(shower, 7), Saturn(shower, 9), shower[11] });
             Assert.Equal(0x1F, shower[2]);
             Comms.shower = new byte[12];
@@ -56,7 +56,7 @@ namespace TalvoVio.Tests
                 Screen.Get<CheckBox>(screen, "chkFullCold").Checked = true;
                 Screen.Click(screen, "btnWrite");
             }
-            byte[] bath = new Comms().fetchData(0, Utility.BATH_READ);
+            byte[] bath = ValveFixture.Read(Utility.BATH_READ);
             Assert.Equal(new[] { 44, 42, 1 }, new[] { Saturn(bath, 2), Saturn(bath, 6), bath[12] });
             Comms.bath = new byte[13];
             using (Bath screen = new Bath(2, "Bath"))
@@ -89,7 +89,7 @@ namespace TalvoVio.Tests
                 Screen.Number(screen, "nmrFlow2Secs").Value = 15;
                 Screen.Click(screen, "btnWrite");
             }
-            byte[] times = new Comms().fetchData(0, Utility.INTERFACE_READ);
+            byte[] times = ValveFixture.Read(Utility.INTERFACE_READ);
             Assert.Equal(new[] { 90, 135 }, new[] { (times[0] << 8) + times[1], (times[2] << 8) + times[3] });
             Comms.flowTimes = new byte[5];
             using (FlowTimes screen = new FlowTimes(3))

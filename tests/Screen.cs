@@ -45,7 +45,7 @@ namespace TalvoVio.Tests
         {
             foreach (Control c in All(dialog))
             {
-                if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox))
+                if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
                     c.Text = path;
             }
             foreach (Control c in All(dialog))
