@@ -148,8 +148,8 @@ namespace TalvoVio
             if (Comms.valveModel == SATURN)
             {
                 outlets = Comms.valveConfig[1] & 0x03;
-                // The Saturn recipe opens modeless and maximised, while the Titan path opens
-                // modally after relabelling the buttons for Titan functions.
+                // The Saturn recipe opens modeless and maximised, while the Titan path relabels
+                // the buttons for Titan functions and opens its recipe modeless.
                 Recipe_Saturn recipe = new Recipe_Saturn(userID, accessLevel, valveErrorCode);
                 recipe.WindowState = FormWindowState.Maximized;
                 recipe.Show();
@@ -162,7 +162,7 @@ namespace TalvoVio
                 btn2.Text = LocRM.GetString("strDisinfection");
                 btn2.Visible = true;
                 Recipe_Titan recipeTitan = new Recipe_Titan(userID, accessLevel, valveErrorCode);
-                recipeTitan.ShowDialog();
+                recipeTitan.Show();
             }
         }
 

@@ -7,42 +7,36 @@ namespace TalvoVio.Tests
     public class DownLoadTests
     {
         [Fact]
-        public void ReadValveOpensTheTitanRecipeOnTheValvesValues()
+        public void ReadValveOpensTheTitanRecipeAndTheButtonsOpenTheTitanScreens()
         {
             ValveFixture.Start("titan.valve");
             new Comms(2, 77);
             using (DownLoad main = new DownLoad(2, 77))
             {
                 main.Show();
-                string setpoint = null, location = null;
-                Screen.Answer("Recipe_Titan", f =>
-                {
-                    setpoint = Screen.Get<NumericUpDown>(f, "nmrSetpoint").Value.ToString();
-                    location = Screen.Get<TextBox>(f, "txtLocation").Text;
-                });
                 Screen.Click(main, "btnDownload");
-                Assert.Equal("41", setpoint);
-                Assert.Equal("Ward 3 Basin 2", location);
-                // Closing the Titan recipe ends the program (Recipe_Titan_FormClosed).
-                Assert.True(main.IsDisposed);
-            }
-        }
+                Recipe_Titan recipe = null;
+                foreach (Form f in Application.OpenForms)
+                    recipe = f as Recipe_Titan ?? recipe;
+                Assert.Equal(41, Screen.Number(recipe, "nmrSetpoint").Value);
+                Assert.Equal("Ward 3 Basin 2", Screen.Get<TextBox>(recipe, "txtLocation").Text);
+                // Disposed, not closed: closing a recipe ends the program (Application.Exit).
+                recipe.Dispose();
 
-        [Fact]
-        public void TitanButtonsOpenTheTitanScreens()
-        {
-            ValveFixture.Start("titan.valve");
-            new Comms().fetchData(1, 0);
-            using (DownLoad main = new DownLoad(2, 77))
-            {
-                main.Show();
                 string opened = null;
+                decimal setpoint = 0;
                 foreach (string button in new[] { "btn1", "btn2", "btn3", "btn4" })
                 {
-                    Screen.Answer("", f => opened += f.GetType().Name + " ");
+                    Screen.Answer("", f =>
+                    {
+                        opened += f.GetType().Name + " ";
+                        if (f is Valve)
+                            setpoint = Screen.Number(f, "nmrSetpoint").Value;
+                    });
                     Screen.Click(main, button);
                 }
                 Assert.Equal("Valve Disinfection ValveInfo Engineer ", opened);
+                Assert.Equal(41, setpoint);       // within limits read from the valve
             }
         }
 
