@@ -621,7 +621,7 @@ namespace TalvoVio
 
                 coeff_1 = data[8];
                 coeff_2 = data[9];
-                target = (int)((data[6] * 256 + data[7]) / 1.1); // stored target area is degC.min
+                target = (int)Math.Round((data[6] * 256 + data[7]) / 1.1); // stored target area is degC.min
                 // Integer division, since target is an int. For example, a stored 2750 gives a
                 // target of 2500, and with coeff_1 = 250 this yields 5 minutes, matching
                 // Standard's 500 * 5. A zero coefficient throws and falls into the defaults.

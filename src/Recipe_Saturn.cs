@@ -660,11 +660,11 @@ namespace TalvoVio
 				coeff_1 = disinfectionConfig[8];
 				coeff_2 = disinfectionConfig[9];
 				
-				// The stored target is the written target times 1.1, so dividing by 1.1 recovers
-				// it. Example: a stored 2750 gives 2500, and with coeff_1 = 250 that gives a lower
+				// The stored target is the written target times 1.1, so dividing by 1.1 and rounding
+				// recovers it. Example: a stored 2750 gives 2500, and with coeff_1 = 250 that gives a lower
 				// time of 2500 / 500 = 5. For an exponential table with coeff_1 = 125, a stored
 				// 1375 gives 1250 and again a lower time of 5.
-				target = (int)(((disinfectionConfig[6] << 8) + disinfectionConfig[7]) / 1.1);
+				target = (int)Math.Round(((disinfectionConfig[6] << 8) + disinfectionConfig[7]) / 1.1);
 				// The lower time is recovered from the first table point. The upper time uses the
 				// second coefficient only for the exponential type.
 				timeLower = (byte)(target / (2 * coeff_1));

@@ -453,6 +453,9 @@ namespace TalvoVio
 
         private void rdoC_CheckedChanged(object sender, EventArgs e)
         {
+            // Within a refresh the button only shows the scale of the data being loaded.
+            if (scaleSet == true)
+                return;
             scaleSet = true;
             if (rdoC.Checked == true)
                 alarmData[8] &= 0xfe;

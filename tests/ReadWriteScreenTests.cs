@@ -106,7 +106,7 @@ namespace TalvoVio.Tests
         }
 
         [Fact]
-        public void DisinfectionConfigWritesTheCurveOfTheChangedUpperTemperature()
+        public void DisinfectionConfigWritesTheCurveOfTheChangedUpperTemperatureAndReadsItBack()
         {
             ValveFixture.Start("saturn.valve");
             Read(1, 0);
@@ -115,7 +115,11 @@ namespace TalvoVio.Tests
                 screen.Show();
                 Screen.Get<ComboBox>(screen, "cboType").SelectedIndex = 1;
                 Screen.Get<NumericUpDown>(screen, "nmrUpperTemp").Value = 65;
+                Screen.Number(screen, "nmrLowerTime").Value = 6;
                 Screen.Click(screen, "btnWrite");
+                Screen.Number(screen, "nmrLowerTime").Value = 5;
+                Screen.Click(screen, "btnRead");
+                Assert.Equal(6, Screen.Number(screen, "nmrLowerTime").Value);
             }
             byte[] config = Read(0, 0x18);
             Assert.Equal(0x01, config[0]);

@@ -78,6 +78,7 @@ namespace TalvoVio.Tests
                 Screen.Number(screen, "nmrOutlet2Default").Value = 42;
                 Screen.Number(screen, "nmrFlow2Secs").Value = 45;
                 Screen.Number(screen, "nmrLowerTemp").Value = 62;
+                Screen.Number(screen, "nmrLowerTime").Value = 12;
                 Screen.Click(screen, "btnWrite");
                 Assert.Equal("Done", Screen.Get<TextBox>(screen, "txtStatus").Text);
             }
@@ -97,6 +98,7 @@ namespace TalvoVio.Tests
                 Screen.Click(screen, "btnRead");
                 Assert.Equal(65, Screen.Number(screen, "nmrFlushTemp").Value);
                 Assert.Equal(45, Screen.Number(screen, "nmrOutlet1Max").Value);
+                Assert.Equal(12, Screen.Number(screen, "nmrLowerTime").Value);
                 // 2880 minutes: 2 days 0 hours.
                 Assert.Equal(2, Screen.Number(screen, "nmrWaitDays").Value);
                 Assert.Equal(0, Screen.Number(screen, "nmrWaitHours").Value);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -133,27 +134,30 @@ namespace TalvoVio.Tests
         }
 
         [Fact]
-        public void SavesARecipeFileThatOpensIntoTheSameScreen()
+        public void SavesARecipeFileThatOpensOnItsValuesInADegFScreen()
         {
             string path = Path.Combine(Path.GetTempPath(), "talvovio-titan.rcp");
             File.Delete(path);
             using (Recipe_Titan screen = Open())
             {
                 Screen.Number(screen, "nmrMax").Value = 44;
+                Screen.Number(screen, "nmrDefault").Value = 40;
                 Screen.Answer("DialogForm", dialog => Screen.Choose(dialog, path));
                 Screen.Menu(screen, "mnuFilesave");
                 Assert.Equal(0x02, File.ReadAllBytes(path)[0]);
                 // The live setup block keeps its layout after the save.
                 Assert.Equal(0x48, Comms.valveSetup[0]);
                 Assert.Equal(0x10, Comms.valveSetup[8]);
-
-                Screen.Number(screen, "nmrMax").Value = 50;
-                Screen.Number(screen, "nmrLowerAlarm").Value = 1;
+            }
+            // The main window's Titan recipe starts on the factory defaults, in deg F.
+            using (Recipe_Titan screen = new Recipe_Titan(77, 2))
+            {
+                screen.Show();
                 Screen.Answer("DialogForm", dialog => Screen.Choose(dialog, path));
                 Screen.Menu(screen, "mnuFileOpen");
-                Assert.Equal(44, Screen.Number(screen, "nmrMax").Value);
-                Assert.Equal(3, Screen.Number(screen, "nmrLowerAlarm").Value);
-                Assert.Equal(5, Screen.Number(screen, "nmrUpperAlarm").Value);
+                Assert.True(Screen.Get<RadioButton>(screen, "rdoC").Checked);
+                Assert.Equal(new decimal[] { 44, 40, 38, 60, 3, 5 }, new[] { "nmrMax", "nmrDefault", "nmrMin", "nmrErrorAlarm", "nmrLowerAlarm", "nmrUpperAlarm" }
+                    .Select(n => Screen.Number(screen, n).Value));
             }
         }
 
