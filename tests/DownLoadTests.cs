@@ -15,9 +15,7 @@ namespace TalvoVio.Tests
             {
                 main.Show();
                 Screen.Click(main, "btnDownload");
-                Recipe_Titan recipe = null;
-                foreach (Form f in Application.OpenForms)
-                    recipe = f as Recipe_Titan ?? recipe;
+                Recipe_Titan recipe = Screen.Opened<Recipe_Titan>();
                 Assert.Equal(41, Screen.Number(recipe, "nmrSetpoint").Value);
                 Assert.Equal("Ward 3 Basin 2", Screen.Get<TextBox>(recipe, "txtLocation").Text);
                 // Disposed, not closed: closing a recipe ends the program (Application.Exit).

@@ -25,9 +25,7 @@ namespace TalvoVio.Tests
             {
                 main.Show();
                 Screen.Click(main, "btnDownload");
-                Recipe_Saturn recipe = null;
-                foreach (Form f in Application.OpenForms)
-                    recipe = f as Recipe_Saturn ?? recipe;
+                Recipe_Saturn recipe = Screen.Opened<Recipe_Saturn>();
                 Assert.Equal(46, Screen.Number(recipe, "nmrOutlet1Max").Value);
                 Assert.Equal("Outlet 2", Screen.Get<Label>(recipe, "lblOutlet2").Text);
                 Assert.Equal("Ward 7 Shower", Screen.Get<TextBox>(recipe, "txtLocation").Text);

@@ -12,6 +12,15 @@ namespace TalvoVio.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
+        /// <summary>The open form of type T that a click opened modeless.</summary>
+        public static T Opened<T>() where T : Form
+        {
+            T found = null;
+            foreach (Form f in Application.OpenForms)
+                found = f as T ?? found;
+            return found;
+        }
+
         public static NumericUpDown Number(Control form, string name)
         {
             return Get<NumericUpDown>(form, name);
