@@ -265,6 +265,7 @@ namespace TalvoVio
                     Comms.strLocation = strLocation;
                     Comms.commissionDate = Utility.compactTime();
                     dirtyData = false;
+                    scaleSet = true;
                     refreshScreen();
                 }
                 else
@@ -311,6 +312,7 @@ namespace TalvoVio
                     Comms.serviceID[0] = (byte)(userID >> 8);
                     Comms.serviceID[1] = (byte)(userID & 0xff);
                     txtStatus.Text = "OK";
+                    scaleSet = true;
                     refreshScreen();
                 }
                 else

@@ -106,13 +106,21 @@ namespace TalvoVio.Tests
                 byte[] commission = ValveFixture.Read(0x43);
                 Assert.Equal(DateTime.Now.Day, commission[1]);
                 Assert.Equal("Ward 9", System.Text.Encoding.ASCII.GetString(commission, 4, 6));
+                // The Setpoints panel keeps the valve's limits as read.
+                Assert.Equal(new decimal[] { 46, 60 }, Limits(screen));
 
                 Screen.Answer("MessageBoxForm", f => { });
                 Screen.Click(screen, "btnService");
                 byte[] service = ValveFixture.Read(0x4D);
                 Assert.Equal(DateTime.Now.Day, service[1]);
                 Assert.Equal(77, (service[4] << 8) + service[5]);
+                Assert.Equal(new decimal[] { 46, 60 }, Limits(screen));
             }
+        }
+
+        static decimal[] Limits(Recipe_Titan screen)
+        {
+            return new[] { "nmrMax", "nmrErrorAlarm" }.Select(n => Screen.Number(screen, n).Value).ToArray();
         }
 
         [Fact]
