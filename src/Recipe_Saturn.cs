@@ -1459,8 +1459,12 @@ namespace TalvoVio
 				for (int i = 0; i < key_names.Length; i++)
 					regkey.DeleteValue(key_names[i], false);
 			}
-			
-			// Closing this form ends the whole application.
+		}
+		
+		// Closing this form ends the whole application. This is done once it has closed, as in
+		// Recipe_Titan: Application.Exit raises FormClosing again, and a modal loop would take its quit.
+		private void Recipe_Saturn_FormClosed(object sender, FormClosedEventArgs e)
+		{
 			Application.Exit();
 		}
 		
@@ -3467,6 +3471,7 @@ namespace TalvoVio
             this.Name = "Recipe_Saturn";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Recipe_Saturn_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Recipe_Saturn_FormClosed);
             this.pnlBath.ResumeLayout(false);
             this.pnlBath.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nmrFlow2Secs)).EndInit();
