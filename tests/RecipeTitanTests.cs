@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -107,20 +106,15 @@ namespace TalvoVio.Tests
                 Assert.Equal(DateTime.Now.Day, commission[1]);
                 Assert.Equal("Ward 9", System.Text.Encoding.ASCII.GetString(commission, 4, 6));
                 // The Setpoints panel keeps the valve's limits as read.
-                Assert.Equal(new decimal[] { 46, 60 }, Limits(screen));
+                Assert.Equal(new decimal[] { 46, 60 }, Screen.Numbers(screen, "nmrMax", "nmrErrorAlarm"));
 
                 Screen.Answer("MessageBoxForm", f => { });
                 Screen.Click(screen, "btnService");
                 byte[] service = ValveFixture.Read(0x4D);
                 Assert.Equal(DateTime.Now.Day, service[1]);
                 Assert.Equal(77, (service[4] << 8) + service[5]);
-                Assert.Equal(new decimal[] { 46, 60 }, Limits(screen));
+                Assert.Equal(new decimal[] { 46, 60 }, Screen.Numbers(screen, "nmrMax", "nmrErrorAlarm"));
             }
-        }
-
-        static decimal[] Limits(Recipe_Titan screen)
-        {
-            return new[] { "nmrMax", "nmrErrorAlarm" }.Select(n => Screen.Number(screen, n).Value).ToArray();
         }
 
         [Fact]
@@ -164,8 +158,8 @@ namespace TalvoVio.Tests
                 Screen.Answer("DialogForm", dialog => Screen.Choose(dialog, path));
                 Screen.Menu(screen, "mnuFileOpen");
                 Assert.True(Screen.Get<RadioButton>(screen, "rdoC").Checked);
-                Assert.Equal(new decimal[] { 44, 40, 38, 60, 3, 5 }, new[] { "nmrMax", "nmrDefault", "nmrMin", "nmrErrorAlarm", "nmrLowerAlarm", "nmrUpperAlarm" }
-                    .Select(n => Screen.Number(screen, n).Value));
+                Assert.Equal(new decimal[] { 44, 40, 38, 60, 3, 5 }, Screen.Numbers(screen,
+                    "nmrMax", "nmrDefault", "nmrMin", "nmrErrorAlarm", "nmrLowerAlarm", "nmrUpperAlarm"));
             }
         }
 

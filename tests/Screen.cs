@@ -26,6 +26,12 @@ namespace TalvoVio.Tests
             return Get<NumericUpDown>(form, name);
         }
 
+        /// <summary>The values of the named numeric controls, in the order named.</summary>
+        public static decimal[] Numbers(Control form, params string[] names)
+        {
+            return Array.ConvertAll(names, n => Number(form, n).Value);
+        }
+
         public static void Click(Control form, string name)
         {
             Get<Button>(form, name).PerformClick();
