@@ -16,7 +16,12 @@ namespace TalvoVio
             int user = args.Length > 1 ? int.Parse(args[1]) : 0;
             Application.EnableVisualStyles();
             new Comms(access, user);
-            Application.Run(new DownLoad(access, user));
+            // Application.Exit from a screen's modal loop ends only that loop, so the main loop,
+            // which has no main form to address a quit to, ends once the main window is gone.
+            DownLoad main = new DownLoad(access, user);
+            Application.Idle += delegate { if (main.IsDisposed) Application.ExitThread(); };
+            main.Show();
+            Application.Run();
         }
     }
 }
