@@ -58,7 +58,7 @@ namespace TalvoVio
         static System.IO.BinaryReader streamR;
         static System.IO.BinaryWriter streamW;
 
-        private static Timer commsTimer = new Timer();
+        private Timer commsTimer = new Timer();
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SendMessage")]
         private static extern int SendMessageWin32(IntPtr hWnd, int wMsg, IntPtr wParam, IntPtr lParam);
         [System.Runtime.InteropServices.DllImport("coredll.dll", EntryPoint = "SendMessage")]
@@ -271,6 +271,7 @@ namespace TalvoVio
             int X = IrDADataPacketlength;
 
             buffer = new byte[150]; 
+            success = false;
 
             try
             {
@@ -285,6 +286,7 @@ namespace TalvoVio
             if (m_devices.Length == 0)
             {
                 commsTimer.Enabled = false;
+                m_cli.Close();
                 MessageBox.Show(LocRM.GetString("strNotReady"));
 
                 success = false;
@@ -295,17 +297,18 @@ namespace TalvoVio
                 IrDADeviceInfo device0 = m_devices[0];
                 string dev = device0.DeviceName;
 
-                if (dev.Substring(0, 6) == "Saturn")
+                if (dev.StartsWith("Saturn"))
                 {
                     valveID = SATURN;
                 }
-                else if (dev.Substring(0, 6) == "Titan ")
+                else if (dev.StartsWith("Titan "))
                 {
                     valveID = TITAN;
                 }
                 else
                 {
                     commsTimer.Enabled = false;
+                    m_cli.Close();
                     MessageBox.Show(LocRM.GetString("strNotValid"));
 
                     success = false;
@@ -321,6 +324,7 @@ namespace TalvoVio
                     catch
                     {
                         commsTimer.Enabled = false;
+                        m_cli.Close();
                         MessageBox.Show(LocRM.GetString("strFailConnect"));
 
                         success = false;
@@ -328,12 +332,17 @@ namespace TalvoVio
                     }
                 } while (m_cli == null);
 
+                // The link gives up on a valve that stops answering; the forms timer can't tick
+                // while a read holds this thread.
+                m_cli.GetStream().ReadTimeout = FOUR_SECONDS;
                 streamR = new System.IO.BinaryReader(m_cli.GetStream());
                 do
                 {
                     try
                     {
                         valvePermanentData = streamR.ReadBytes(IrDADataPacketlength);
+                        if (valvePermanentData.Length == 0)     // the link has ended
+                            throw new System.IO.EndOfStreamException();
                     }
                     catch
                     {
@@ -372,6 +381,8 @@ namespace TalvoVio
                     try
                     {
                         bytes = streamR.ReadBytes(X);
+                        if (bytes.Length == 0)     // the link has ended
+                            throw new System.IO.EndOfStreamException();
 
                     }
                     catch
@@ -400,6 +411,8 @@ namespace TalvoVio
                             try
                             {
                                 secondByte = streamR.ReadBytes(X);
+                                if (secondByte.Length == 0)     // the link has ended
+                                    throw new System.IO.EndOfStreamException();
 
                             }
                             catch
@@ -428,6 +441,8 @@ namespace TalvoVio
                             try
                             {
                                 secondByte = streamR.ReadBytes(X);
+                                if (secondByte.Length == 0)     // the link has ended
+                                    throw new System.IO.EndOfStreamException();
 
                             }
                             catch
@@ -487,7 +502,7 @@ namespace TalvoVio
             ListenerThread();
 
             // Read was successful.
-            if (bytes[0] != ERROR)
+            if (success && bytes[0] != ERROR)
             {
 
                 if (ReadCode == READ_VALVE && command == COMPLETE)

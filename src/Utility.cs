@@ -83,7 +83,7 @@ namespace TalvoVio
 
         public static int tempRevert(byte hi, byte low)
         {
-            int temp = hi << 8;
+            int temp = (sbyte)hi << 8;     // the device value is signed
             temp += low;
             // The inverse of formatTemp. Bytes 0x01,0x97 give 407, then (407+593)/25 = 40.
             int result = (temp + TEMP_CONST) / TEMP_COEFF;

@@ -30,6 +30,9 @@ namespace TalvoVio.Tests
             Assert.Equal(140m, Utility.tempConvertFCSaturn((140 * 14) - 1042, true));
             Assert.Equal(new byte[] { 0x01, 0x97 }, new Utility().formatTemp(40m));
             Assert.Equal(40, Utility.tempRevert(0x01, 0x97));
+            // Below about 24 C the device value is negative.
+            byte[] twenty = new Utility().formatTemp(20m);
+            Assert.Equal(20, Utility.tempRevert(twenty[0], twenty[1]));
         }
 
         [Fact]
