@@ -309,6 +309,11 @@ namespace TalvoVio
             {
                 grafix.DrawLine(pen, Y_DIVS_X, Y_TARGET, X_END, (int)Y_TARGET);
             }
+            grafix.Dispose();
+            pen.Dispose();
+            font.Dispose();
+            sBrush.Dispose();
+            spBrush.Dispose();
         }
 
         private void hsbGraph_ValueChanged(object sender, EventArgs e)

@@ -165,20 +165,22 @@ namespace TalvoVio
                 commandOut[2] = 0;  // Always 0
                 timeData = Utility.compactTime();
                 Array.Copy(timeData, 0, commandOut, 3, 4);
-                // The packed timestamp is also kept in Comms.disinfectDate, so writeDisinfectData
-                // can later show this run without asking the valve again.
-                Array.Copy(timeData, 0, Comms.disinfectDate, 0, 4);
 
                 // Only the low 16 bits of userID are sent, high byte first.
                 commandOut[7] = (byte)(userID >> 8);
                 commandOut[8] = (byte)(userID & 0xFF);
-                // disinfectID = copy of commandOut 7 and 8
-                Array.Copy(commandOut, 7, Comms.disinfectID, 0, 2);
 
 
                 Comms packet = new Comms();
                 if (packet.sendData(commandOut))
                 {
+                    // Once the valve has the run, the packed timestamp is also kept in
+                    // Comms.disinfectDate, so writeDisinfectData can later show this run without
+                    // asking the valve again.
+                    Array.Copy(timeData, 0, Comms.disinfectDate, 0, 4);
+                    // disinfectID = copy of commandOut 7 and 8
+                    Array.Copy(commandOut, 7, Comms.disinfectID, 0, 2);
+                    txtSending.Text = "OK";
                     txtLight.BackColor = System.Drawing.Color.Red;
                     timer1.Enabled = true;
                     txtTimer.Visible = true;
@@ -204,8 +206,8 @@ namespace TalvoVio
                 {
                     txtLight.BackColor = System.Drawing.SystemColors.Window;
                     MessageBox.Show(LocRM.GetString("strDisinfectNotEnable"));
+                    txtSending.Text = LocRM.GetString("strFail");
                 }
-                txtSending.Text = "OK";
             }
         }
 

@@ -66,11 +66,13 @@ namespace TalvoVio
                 }
                 Outlet outlet = new Outlet(accessLevel, strHeading);
                 outlet.ShowDialog();
+                outlet.Dispose();
             }
             else
             {
                 Valve valve = new Valve();
                 valve.ShowDialog();
+                valve.Dispose();
             }
         }
         private void btn2_Click(object sender, EventArgs e)
@@ -82,11 +84,13 @@ namespace TalvoVio
                 if (outlets == 3) strHeading = LocRM.GetString("strFixed");
                 Bath bath = new Bath(accessLevel, strHeading);
                 bath.ShowDialog();
+                bath.Dispose();
             }
             else
             {
                 Disinfection disinfect = new Disinfection(userID);
                 disinfect.ShowDialog();
+                disinfect.Dispose();
             }
         }
         private void btn3_Click(object sender, EventArgs e)
@@ -95,11 +99,13 @@ namespace TalvoVio
             {
                 FlowTimes times = new FlowTimes(outlets);
                 times.ShowDialog();
+                times.Dispose();
             }
             else
             {
                 ValveInfo valveInfo = new ValveInfo();
                 valveInfo.ShowDialog();
+                valveInfo.Dispose();
             }
         }
         private void btn4_Click(object sender, EventArgs e)
@@ -108,22 +114,26 @@ namespace TalvoVio
             {
                 Disinfection disinfect = new Disinfection(userID);
                 disinfect.ShowDialog();
+                disinfect.Dispose();
             }
             else
             {
                 Engineer engineer = new Engineer(userID);
                 engineer.ShowDialog();
+                engineer.Dispose();
             }
         }
         private void btn5_Click(object sender, EventArgs e)
         {
             SaturnValve satWin = new SaturnValve();
             satWin.ShowDialog();
+            satWin.Dispose();
         }
         private void btn7_Click(object sender, EventArgs e)
         {
             Engineer engineer = new Engineer(userID);
             engineer.ShowDialog();
+            engineer.Dispose();
         }
 
         private void btnDownload_Click(object sender, EventArgs e)
@@ -183,12 +193,14 @@ namespace TalvoVio
             // Opened with error code 0, so the recipe screen sees no valve error.
             Recipe_Saturn recipe = new Recipe_Saturn(userID, accessLevel, 0);
             recipe.ShowDialog();
+            recipe.Dispose();
         }
 
         private void btnTitanRecipe_Click(object sender, EventArgs e)
         {
             Recipe_Titan recipeTitan = new Recipe_Titan(userID, accessLevel);
             recipeTitan.ShowDialog();
+            recipeTitan.Dispose();
         }
     }
 }

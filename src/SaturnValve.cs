@@ -70,8 +70,8 @@ namespace TalvoVio
             this.Text = Comms.strLocation;
 
             // These globals are the cached copies of the last read or write, so the form opens
-            // without contacting the device.
-            valveData = Comms.volatileValveData;
+            // without contacting the device. The form edits its own copy of the valve data.
+            valveData = (byte[])Comms.volatileValveData.Clone();
             location = Comms.locality;
             fillBoxes(valveData);
 
@@ -179,6 +179,7 @@ namespace TalvoVio
 
         private void chkDutyFlush_CheckedChanged(object sender, EventArgs e)
         {
+            dirtyData = true;
 
         }
         #endregion
@@ -252,7 +253,7 @@ namespace TalvoVio
             //store temperature value directly into byte stream
             Array.Copy(Utility.formatTempFC_Sense(80, tempScale), 0, outBuf, 11, 2);
 
-            //save new data to global memory
+            //save new data to the form's copy
             Array.Copy(outBuf, 3, valveData, 0, 0x0b - 1);
 
             Comms newComms = new Comms();
@@ -262,7 +263,7 @@ namespace TalvoVio
                 txtSending.Text = "OK";
                 // The cache is published as the shared copy only after the device has accepted the
                 // data.
-                Comms.volatileValveData = valveData;
+                Comms.volatileValveData = (byte[])valveData.Clone();
                 dirtyData = false;
             }
             else

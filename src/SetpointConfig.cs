@@ -152,9 +152,9 @@ namespace TalvoVio
             try
             {
                 // The default's range is narrowed to min..max before any value is set.
-                // NumericUpDown throws ArgumentOutOfRangeException for a value outside its range.
-                // Inside this try, that exception skips every later assignment, so those controls
-                // keep the values set above.
+                // NumericUpDown throws ArgumentOutOfRangeException for a value outside its range,
+                // so the default and error temperature are clamped to theirs. Inside this try, that
+                // exception skips every later assignment, so those controls keep the values set above.
                 nmrDefault.Maximum = nmrMax.Value;
                 nmrDefault.Minimum = nmrMin.Value;
                 // Store temp value
@@ -176,10 +176,10 @@ namespace TalvoVio
                 }
                 b = (outletData[6] << 8) + outletData[7];
                 temp = Utility.tempConvertFC(b, tempScale);
-                nmrDefault.Value = temp;
+                nmrDefault.Value = Math.Max(nmrDefault.Minimum, Math.Min(nmrDefault.Maximum, temp));
                 b = (alarmData[1] << 8) + alarmData[2];
                 temp = Utility.tempConvertFC(b, tempScale);
-                nmrErrorAlarm.Value = temp;
+                nmrErrorAlarm.Value = Math.Max(nmrErrorAlarm.Minimum, Math.Min(nmrErrorAlarm.Maximum, temp));
                 b = (alarmData[3] << 8) + alarmData[4];
                 // The alarm offsets are differences, not absolute temperatures, so they use the
                 // relative conversion.
@@ -236,10 +236,10 @@ namespace TalvoVio
 			nmrDefault.Minimum = nmrMin.Value;
 			b = (outletData[6] << 8) + outletData[7];
 			temp = Utility.tempConvertFC(b, tempScale);
-			nmrDefault.Value = temp;
+			nmrDefault.Value = Math.Max(nmrDefault.Minimum, Math.Min(nmrDefault.Maximum, temp));
 			b = (alarmData[1] << 8) + alarmData[2];
 			temp = Utility.tempConvertFC(b, tempScale);
-			nmrErrorAlarm.Value = temp;
+			nmrErrorAlarm.Value = Math.Max(nmrErrorAlarm.Minimum, Math.Min(nmrErrorAlarm.Maximum, temp));
 			b = (alarmData[3] << 8) + alarmData[4];
 			temp = Utility.tempConvertRelativeFC(b, tempScale);
 			nmrLowerAlarm.Value = temp;

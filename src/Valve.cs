@@ -162,6 +162,7 @@ namespace TalvoVio
                 mode = valveData[1];
                 ServiceData test = new ServiceData(curUser, mode);
                 test.ShowDialog();
+                test.Dispose();
                 return;
             }
 

@@ -59,8 +59,8 @@ namespace TalvoVio
             lblSerialNo.Text = LocRM.GetString("strSerial");
             lblValveInfo.Text = LocRM.GetString("strValveInfo");
             lblVersion.Text = LocRM.GetString("strFirmVer");
-            lblInterface.Visible       = false;
-            txtInterfaceVersion.Visible= false;
+            lblInterface.Visible       = true;
+            txtInterfaceVersion.Visible= true;
             lblInterface.Text = LocRM.GetString("strInterfaceVersion");
  
             this.Text = Comms.strLocation;

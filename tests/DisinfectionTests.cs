@@ -80,6 +80,15 @@ namespace TalvoVio.Tests
                 screen.Show();
                 Screen.Click(screen, "btnArm");
                 Assert.False(Screen.Get<Label>(screen, "lblDisinfector").Visible);
+                // A trigger that the valve never gets is no run: "Not ready", then the screen's own box.
+                Button trigger = Screen.Get<Button>(screen, "btnTrigger");
+                Screen.WaitFor(() => trigger.Enabled, 5000);
+                string valve = Environment.GetEnvironmentVariable("IRDA_DEVICE");
+                Environment.SetEnvironmentVariable("IRDA_DEVICE", null);
+                Screen.Answer("MessageBoxForm", f => Screen.Answer("MessageBoxForm", g => { }));
+                trigger.PerformClick();
+                Assert.NotEqual("OK", Screen.Get<TextBox>(screen, "txtSending").Text);
+                Environment.SetEnvironmentVariable("IRDA_DEVICE", valve);
                 Screen.Click(screen, "btnClear");
                 Assert.Equal("OK", Screen.Get<TextBox>(screen, "txtSending").Text);
                 Screen.Click(screen, "btnLog");

@@ -100,6 +100,14 @@ namespace TalvoVio.Tests
                 days.Value = 1;
                 hours.Value = 5;
                 Screen.Click(screen, "btnWrite");
+                // A write that the valve never gets leaves the shared copy as the valve has it.
+                string valve = Environment.GetEnvironmentVariable("IRDA_DEVICE");
+                Environment.SetEnvironmentVariable("IRDA_DEVICE", null);
+                days.Value = 3;
+                Screen.Answer("MessageBoxForm", f => { });
+                Screen.Click(screen, "btnWrite");
+                Assert.Equal(29 * 60, (Comms.volatileValveData[2] << 8) + Comms.volatileValveData[3]);
+                Environment.SetEnvironmentVariable("IRDA_DEVICE", valve);
             }
             byte[] config = Read(0, 0x0B);
             Assert.Equal(29 * 60, (config[2] << 8) + config[3]);
