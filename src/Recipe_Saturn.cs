@@ -332,7 +332,7 @@ namespace TalvoVio
 			showerData = Comms.shower;
 			bathData = Comms.bath;
 			disinfectionConfig = Comms.disinfectionConfig;
-			interfaceData = Comms.flowTimes;
+			interfaceData = (byte[])Comms.flowTimes.Clone();
 			// and the new fields
 			location = Comms.locality;
 			commissionData = Comms.commissionDate;
@@ -389,9 +389,9 @@ namespace TalvoVio
             this.lblErrorReason.Visible = false;
 			decimal value;
             String out_value, out_time, model = "";
-            // Only bits 0–1 of the configuration byte select the layout: 1 bath, 2 shower, 3 both.
-            // Any other value falls to the shower-only default.
-            Int32 valveType = valveData[1] & 0x03, strSerial = 0, item = 0, raw;
+            // The low four bits of the configuration byte are the valve type: 1 bath, 2 shower,
+            // 3 both, 4 bidet, 8 basin. Types other than 1-3 take the shower-only layout.
+            Int32 valveType = valveData[1] & 0x0F, strSerial = 0, item = 0, raw;
             Boolean dataValid;
             Int32 year, month, day, time, hour, min;
 
@@ -404,8 +404,7 @@ namespace TalvoVio
             else
                 model = item.ToString();
 
-            // valveType here is 0–3, so the bound of 9 only excludes 0. The value indexes the type
-            // names from 1.
+            // The value indexes the type names from 1.
             if (valveType > 0 && valveType < 9)
                 this.lblValveType.Text = "Valve Type: " + model + " configured as " + this.valveType[valveType - 1];
             else
@@ -1182,14 +1181,17 @@ namespace TalvoVio
 				
 				Array.Copy(sendBytes, 3, interfaceData, 0, 4);
 				
-				// The result of this send is not checked, so "OK" and "Done" follow whatever
-				// happens.
-				osComms.sendData(sendBytes);
+				if (!osComms.sendData(sendBytes))
+				{
+					txtStatus.Text = LocRM.GetString("strFail");
+					this.UseWaitCursor = false;
+					return;
+				}
 				
 				txtStatus.Text = "OK";
 				dirtyData = false;
                 this.Update();
-				Comms.flowTimes = interfaceData;
+				Comms.flowTimes = (byte[])interfaceData.Clone();
 				
 				if (success == false)
 					txtStatus.Text = "Fail";
@@ -1242,7 +1244,7 @@ namespace TalvoVio
                 showerData = Comms.shower;
                 bathData = Comms.bath;
                 disinfectionConfig = Comms.disinfectionConfig;
-                interfaceData = Comms.flowTimes;
+                interfaceData = (byte[])Comms.flowTimes.Clone();
                 location = Comms.locality;
                 commissionData = Comms.commissionDate;
                 this.read = true;
@@ -1278,9 +1280,13 @@ namespace TalvoVio
 			
 			if (chkDutyFlush.Checked == true)
 				valveData[0] |= 0x20;
+			else
+				valveData[0] &= 0xdf;
 			
 			if (chkDisinfect.Checked == true)
 				valveData[0] |= 0x40;
+			else
+				valveData[0] &= 0xbf;
 			
 			// The wait time is written back in minutes. Example: 2 days 5 hours is (48 + 5) × 60 =
 			// 3180.
@@ -1458,6 +1464,7 @@ namespace TalvoVio
 				string[] key_names = regkey.GetValueNames();
 				for (int i = 0; i < key_names.Length; i++)
 					regkey.DeleteValue(key_names[i], false);
+				regkey.Close();
 			}
 		}
 		
@@ -1475,7 +1482,7 @@ namespace TalvoVio
 				// The combo index plus one goes into the low bits of the configuration byte. The
 				// final Basin entry instead sets the whole byte to 8, both here and in the shared
 				// Comms copy.
-				valveData[1] &= 0xFC;
+				valveData[1] &= 0xF0;
 				valveData[1] |= (byte)(this.cboValveType.SelectedIndex + 1);
 			}
 			else

@@ -1340,8 +1340,8 @@ namespace TalvoVio
         private static int degFtodegCConverter(int value)
         {
             value = value - 32;
-            value = value / 9;
             value = value * 5;
+            value = value / 9;
             return value;
         }
         #endregion
@@ -1609,6 +1609,11 @@ namespace TalvoVio
         private void mnuDefaults_Click(object sender, EventArgs e)
         {
             read = false;
+            // The defaults go into the screen's own arrays, not the valve data they may share.
+            valveData = new byte[10];
+            setupData = new byte[12];
+            outletData = new byte[10];
+            disinfectTemp = new byte[2];
             Array.Copy(valveDefaultData, valveData, 9);
             Array.Copy(setupDefaultData, setupData, 12);
             Array.Copy(outletDefaultData, outletData, 8);

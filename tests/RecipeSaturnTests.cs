@@ -101,6 +101,22 @@ namespace TalvoVio.Tests
                 Assert.Equal(2, Screen.Number(screen, "nmrWaitDays").Value);
                 Assert.Equal(0, Screen.Number(screen, "nmrWaitHours").Value);
             }
+
+            // A valve without flow times refuses that last block: the write fails, and the flow
+            // times as read stay.
+            string refusing = Path.Combine(Path.GetTempPath(), "talvovio-noflow.valve");
+            File.WriteAllLines(refusing, File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "saturn.valve")).Where(l => !l.StartsWith("reg 17")));
+            ValveFixture.Start(refusing);
+            new Comms().fetchData(1, 0);
+            byte[] flowTimes = (byte[])Comms.flowTimes.Clone();
+            using (Recipe_Saturn screen = new Recipe_Saturn(77, 2, 0))
+            {
+                screen.Show();
+                Screen.Number(screen, "nmrFlow2Secs").Value = 30;
+                Screen.Click(screen, "btnWrite");
+                Assert.NotEqual("Done", Screen.Get<TextBox>(screen, "txtStatus").Text);
+            }
+            Assert.Equal(flowTimes, Comms.flowTimes);
         }
 
         [Fact]

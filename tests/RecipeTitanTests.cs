@@ -31,6 +31,8 @@ namespace TalvoVio.Tests
                 Screen.Menu(screen, "mnuDefaults");
                 Assert.True(Screen.Get<RadioButton>(screen, "rdoF").Checked);
                 Assert.Equal(158, Screen.Number(screen, "nmrSetpoint").Value);
+                // The defaults are the screen's; the valve's data as read stays as it was.
+                Assert.Equal(410, (Comms.valvePrimaryData[1] << 8) + Comms.valvePrimaryData[2]);
             }
             // Without a valve, the screen opens on the factory defaults, alarms included.
             using (Recipe_Titan screen = new Recipe_Titan(77, 2))
