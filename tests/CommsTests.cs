@@ -48,7 +48,7 @@ namespace TalvoVio.Tests
             Assert.Equal(0x8C, log[24 + 15]);
             Assert.Equal(0x50, log[24 + 19]);
         }
-    
+
         [Fact]
         public void AReadThatTheValveDoesNotFinishFailsAndKeepsTheLastData()
         {
