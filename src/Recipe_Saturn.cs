@@ -1191,7 +1191,7 @@ namespace TalvoVio
 				txtStatus.Text = "OK";
 				dirtyData = false;
                 this.Update();
-				Comms.flowTimes = (byte[])interfaceData.Clone();
+				Array.Copy(interfaceData, Comms.flowTimes, interfaceData.Length);
 				
 				if (success == false)
 					txtStatus.Text = "Fail";

@@ -263,7 +263,7 @@ namespace TalvoVio
                 txtSending.Text = "OK";
                 // The cache is published as the shared copy only after the device has accepted the
                 // data.
-                Comms.volatileValveData = (byte[])valveData.Clone();
+                Array.Copy(valveData, Comms.volatileValveData, valveData.Length);
                 dirtyData = false;
             }
             else
