@@ -53,7 +53,6 @@ namespace TalvoVio
         private static int valveID;
         private static bool readWrite;
         private static byte calData;
-        private const int IrDADataPacketlength = 75;
         private const byte WRITE = 0x80, READ_LENGTH = 0x03, ERROR = 0x80, READ_VALVE = 0x01, COMPLETE = 0x00;
         static System.IO.BinaryReader streamR;
         static System.IO.BinaryWriter streamW;
@@ -225,7 +224,7 @@ namespace TalvoVio
             commsTimer.Interval = FOUR_SECONDS;
             commsTimer.Tick += new EventHandler(commsTimer_Tick);
 
-            bytes = new byte[IrDADataPacketlength];
+            bytes = new byte[IrDA_DATA_PACKET_LENGTH];
             secondByte = new byte[120];
             buffer = new byte[150]; 
         }
@@ -238,7 +237,7 @@ namespace TalvoVio
             commsTimer.Interval = FOUR_SECONDS;
             commsTimer.Tick += new EventHandler(commsTimer_Tick);
 
-            bytes = new byte[IrDADataPacketlength];
+            bytes = new byte[IrDA_DATA_PACKET_LENGTH];
             secondByte = new byte[120];
             buffer = new byte[150]; 
 
@@ -268,7 +267,6 @@ namespace TalvoVio
         private void ListenerThread()
         {
             m_cli = new IrDAClient();
-            int X = IrDADataPacketlength;
 
             buffer = new byte[150]; 
             success = false;
@@ -340,7 +338,7 @@ namespace TalvoVio
                 {
                     try
                     {
-                        valvePermanentData = streamR.ReadBytes(IrDADataPacketlength);
+                        valvePermanentData = streamR.ReadBytes(IrDA_DATA_PACKET_LENGTH);
                         if (valvePermanentData.Length == 0)     // the link has ended
                             throw new System.IO.EndOfStreamException();
                     }
@@ -380,7 +378,7 @@ namespace TalvoVio
                 {
                     try
                     {
-                        bytes = streamR.ReadBytes(X);
+                        bytes = streamR.ReadBytes(IrDA_DATA_PACKET_LENGTH);
                         if (bytes.Length == 0)     // the link has ended
                             throw new System.IO.EndOfStreamException();
 
@@ -410,7 +408,7 @@ namespace TalvoVio
                         {
                             try
                             {
-                                secondByte = streamR.ReadBytes(X);
+                                secondByte = streamR.ReadBytes(IrDA_DATA_PACKET_LENGTH);
                                 if (secondByte.Length == 0)     // the link has ended
                                     throw new System.IO.EndOfStreamException();
 
@@ -427,7 +425,7 @@ namespace TalvoVio
                             numBytesRead = secondByte.Length;
                         } while (numBytesRead == 0);
 
-                        Array.Copy(secondByte, 0, buffer, IrDADataPacketlength, numBytesRead);
+                        Array.Copy(secondByte, 0, buffer, IrDA_DATA_PACKET_LENGTH, numBytesRead);
                     }
                 }
 
@@ -440,7 +438,7 @@ namespace TalvoVio
                         {
                             try
                             {
-                                secondByte = streamR.ReadBytes(X);
+                                secondByte = streamR.ReadBytes(IrDA_DATA_PACKET_LENGTH);
                                 if (secondByte.Length == 0)     // the link has ended
                                     throw new System.IO.EndOfStreamException();
 
@@ -486,7 +484,7 @@ namespace TalvoVio
         {
             commsTimer.Interval = FOUR_SECONDS;
 
-            bytes = new byte[IrDADataPacketlength];
+            bytes = new byte[IrDA_DATA_PACKET_LENGTH];
             secondByte = new byte[120];
             buffer = new byte[150]; 
             bytes[0] = ReadCode;
@@ -519,7 +517,7 @@ namespace TalvoVio
                         Array.Copy(bytes, 57, serviceData, 0, 4);
                         Array.Copy(bytes, 61, serviceMan, 0, 2);
                         Array.Copy(bytes, 63, commissionData, 0, 4);
-                        Array.Copy(buffer, (IrDADataPacketlength), disinfectConfig, 0, 35);
+                        Array.Copy(buffer, IrDA_DATA_PACKET_LENGTH, disinfectConfig, 0, 35);
                         UsageData = (valvePermanentData[12] * 256) + valvePermanentData[13];
                     }
                     else // TITAN 

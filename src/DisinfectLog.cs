@@ -60,7 +60,7 @@ namespace TalvoVio
         typeof(DisinfectLog).Assembly);
         private string lang;
         private bool F;
-        private Graphics grafix;
+        private Graphics graphics;
         public DisinfectLog()
         {
             InitializeComponent();
@@ -101,9 +101,9 @@ namespace TalvoVio
             Array.Copy(data, 7, location, 0, 16);
             // Each sample byte appears to hold the temperature in half degrees Celsius, since the
             // save routine halves it.
-            Array.Copy(data, 24, recdData, 0, (int)length);
-            int yr = (int)data[0] + 2000;
-            int day = (int)data[1];
+            Array.Copy(data, 24, recdData, 0, length);
+            int yr = data[0] + 2000;
+            int day = data[1];
             // Byte 2 packs the month in its high nibble and the top four bits of a minutes-of-day
             // count in its low nibble; byte 3 holds the lower eight bits.
             int mth = data[2] >> 4;
@@ -125,7 +125,7 @@ namespace TalvoVio
             }
             if (good)
             {
-                int id = ((int)data[4] << 8) + data[5];
+                int id = (data[4] << 8) + data[5];
                 lblDisinfectDate.Text = date.ToShortDateString() +
                                         LocRM.GetString("strAt") +
                                         date.ToShortTimeString() +
@@ -175,7 +175,7 @@ namespace TalvoVio
                     // The halving uses integer division first, so odd raw values lose half a
                     // degree before conversion. Example: raw 130 gives 65 °C, then 65 * 9 / 5 + 32
                     // = 149 °F.
-                    int temp = (int)((recdData[i2] / 2) * 9 / 5 + 32);
+                    int temp = (recdData[i2] / 2) * 9 / 5 + 32;
                     strOutput += Convert.ToString(time) + '\t' +
                         Convert.ToString(temp) + '\r' + '\n';
                     time += SCALE_START;
@@ -186,7 +186,7 @@ namespace TalvoVio
                 strOutput += "Time(s)" + '\t' + "Temp.(C)" + '\r' + '\n';
                 for (i2 = 0; i2 < length; i2++)
                 {
-                    int temp = (int)(recdData[i2] / 2);
+                    int temp = recdData[i2] / 2;
                     strOutput += Convert.ToString(time) + '\t' +
                         Convert.ToString(temp) + '\r' + '\n';
                     time += SCALE_START;
@@ -234,7 +234,7 @@ namespace TalvoVio
         /// </summary>
         private void drawGraph()
         {
-            grafix = this.CreateGraphics();
+            graphics = this.CreateGraphics();
             Pen pen = new Pen(Color.Black);
             int dataPoints = length;
             int i, j;
@@ -247,25 +247,25 @@ namespace TalvoVio
             {
                 // Only the bar is clamped; recdData keeps the samples for a later save.
                 int bar = Math.Max(recdData[i] - OFFSET, 0);
-                grafix.FillRectangle(spBrush, X_ORIGIN + (int)j * BAR_WIDTH,
-                Y_ORIGIN - bar, (int)AXIS_LENGTH,
+                graphics.FillRectangle(spBrush, X_ORIGIN + j * BAR_WIDTH,
+                Y_ORIGIN - bar, AXIS_LENGTH,
                 bar);
                 j++;
             }
-            grafix.DrawLine(pen, X_ORIGIN, Y_TOP, X_ORIGIN, Y_ORIGIN);
-            grafix.DrawLine(pen, X_ORIGIN, Y_ORIGIN, X_END, Y_ORIGIN);
+            graphics.DrawLine(pen, X_ORIGIN, Y_TOP, X_ORIGIN, Y_ORIGIN);
+            graphics.DrawLine(pen, X_ORIGIN, Y_ORIGIN, X_END, Y_ORIGIN);
             // Ticks fall on every second bar, so the first x label is half the scroll offset.
-            j = (int)(hsbGraph.Value / 2);
+            j = hsbGraph.Value / 2;
             if (dataPoints < VISIBLE_BARS) dataPoints = VISIBLE_BARS;
             for (i = 0; i <= dataPoints; i += 2)
             {
-                grafix.DrawLine(pen, X_ORIGIN + i * BAR_WIDTH, Y_ORIGIN,
-                    (int)X_ORIGIN + i * BAR_WIDTH, 285);
-                grafix.DrawString(j.ToString(), font, sBrush,
-                    (int)X_DIVS_X + i * BAR_WIDTH,(int)X_DIVS_Y);
+                graphics.DrawLine(pen, X_ORIGIN + i * BAR_WIDTH, Y_ORIGIN,
+                    X_ORIGIN + i * BAR_WIDTH, 285);
+                graphics.DrawString(j.ToString(), font, sBrush,
+                    X_DIVS_X + i * BAR_WIDTH, X_DIVS_Y);
                 j++;
             }
-            grafix.DrawString(LocRM.GetString("strTime"),
+            graphics.DrawString(LocRM.GetString("strTime"),
                 font, sBrush, X_TITLE_X, X_TITLE_Y);
             j = 0;
             if (F)
@@ -274,10 +274,10 @@ namespace TalvoVio
                 // 20, spaced 22 pixels apart.
                 for (i = 0; i <= NO_Y_DIVS - 1; i++)
                 {
-                    grafix.DrawLine(pen, Y_DIVS_X,
+                    graphics.DrawLine(pen, Y_DIVS_X,
                         Y_DIVS_Y_F - MAJOR_F * i, X_ORIGIN,
                         Y_DIVS_Y_F - MAJOR_F * i);
-                    grafix.DrawString((j * MAJOR + SCALE_START_F).ToString(),
+                    graphics.DrawString((j * MAJOR + SCALE_START_F).ToString(),
                         font, sBrush, Y_UNITS_X, (Y_DIVS_Y_F - MAJOR_F * i));
                     j++;
                 }
@@ -288,10 +288,10 @@ namespace TalvoVio
                 // matches one pixel per raw half-degree above OFFSET.
                 for (i = 0; i <= NO_Y_DIVS; i++)
                 {
-                    grafix.DrawLine(pen, Y_DIVS_X,
+                    graphics.DrawLine(pen, Y_DIVS_X,
                         Y_DIVS_Y - MAJOR * i, X_ORIGIN,
                         Y_DIVS_Y - MAJOR * i);
-                    grafix.DrawString((j * 10 + SCALE_START).ToString(),
+                    graphics.DrawString((j * 10 + SCALE_START).ToString(),
                         font, sBrush, Y_UNITS_X, (Y_DIVS_Y - MAJOR * i));
                     j++;
                 }
@@ -301,15 +301,15 @@ namespace TalvoVio
             // raw half-degree units; older valves use the fixed Y_TARGET line.
             if (Comms.valveVersion >= DISINFECTION_CONFIG_VERSION)
             {
-                grafix.DrawLine(pen,
+                graphics.DrawLine(pen,
                     Y_DIVS_X, Y_ORIGIN - (Comms.disinfectionConfig[2] * 2 - OFFSET),
                     X_END, (Y_ORIGIN - (Comms.disinfectionConfig[2] * 2 - OFFSET)));
             }
             else
             {
-                grafix.DrawLine(pen, Y_DIVS_X, Y_TARGET, X_END, (int)Y_TARGET);
+                graphics.DrawLine(pen, Y_DIVS_X, Y_TARGET, X_END, Y_TARGET);
             }
-            grafix.Dispose();
+            graphics.Dispose();
             pen.Dispose();
             font.Dispose();
             sBrush.Dispose();

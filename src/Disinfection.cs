@@ -44,7 +44,7 @@ namespace TalvoVio
             // Model 1 uses these buttons for reading and clearing the log, and it never shows the
             // last-run labels. Other models use them for abort and cool down, and they fill in the
             // last-run labels from Comms at startup.
-            if (Comms.valveModel == 1)
+            if (Comms.valveModel == Comms.SATURN)
             {
                 btnClear.Text = LocRM.GetString("strClearLog");
                 btnLog.Text = LocRM.GetString("strReadLog");
@@ -65,7 +65,7 @@ namespace TalvoVio
         private void btnArm_Click(object sender, EventArgs e)
         {
             bool configOK = false;
-            if (Comms.valveModel == 1)
+            if (Comms.valveModel == Comms.SATURN)
             {
                 // Disinfection is only allowed when bit 0x40 of the first configuration byte is
                 // set. Model 1 reads this from valveConfig, and other models read it from
@@ -91,13 +91,13 @@ namespace TalvoVio
                 txtSending.Text = LocRM.GetString("strArming");
                 byte[] commandOut = new byte[40];
                 commandOut[0] = 0;
-                commandOut[1] = 0xF0;
+                commandOut[1] = Utility.DISINFECTION_ARM;
                 commandOut[2] = 0;
 
-                Comms packet = new Comms();
+                Comms comms = new Comms();
                 // The countdown starts only if the arm command was sent. Otherwise the status box
                 // is cleared and nothing else changes.
-                if (packet.sendData(commandOut))
+                if (comms.sendData(commandOut))
                 {
                     time = ARM_TIME;
                     block = BLOCK_TIME;
@@ -153,14 +153,14 @@ namespace TalvoVio
             {
                 byte[] commandOut = new byte[40];
                 byte[] timeData = new byte[4];
-                if (Comms.valveModel == 1)
+                if (Comms.valveModel == Comms.SATURN)
                 {
                     btnLog.Enabled = false;
                     btnClear.Enabled = false;
                 }
                 txtSending.Text = LocRM.GetString("strTriggering");
-                commandOut[0] = 8;
-                commandOut[1] = 0xF1;
+                commandOut[0] = Utility.DISINFECT;
+                commandOut[1] = Utility.DISINFECTION_TRIGGER;
 
                 commandOut[2] = 0;  // Always 0
                 timeData = Utility.compactTime();
@@ -171,8 +171,8 @@ namespace TalvoVio
                 commandOut[8] = (byte)(userID & 0xFF);
 
 
-                Comms packet = new Comms();
-                if (packet.sendData(commandOut))
+                Comms comms = new Comms();
+                if (comms.sendData(commandOut))
                 {
                     // Once the valve has the run, the packed timestamp is also kept in
                     // Comms.disinfectDate, so writeDisinfectData can later show this run without
@@ -192,7 +192,7 @@ namespace TalvoVio
                     // arm.
                     time = DISINFECT_TIME;
                     txtTimer.Text = time.ToString();
-                    if (Comms.valveModel == 1)
+                    if (Comms.valveModel == Comms.SATURN)
                     {
                         lblHint.Text = LocRM.GetString("strWarnText");
                     }
@@ -213,12 +213,12 @@ namespace TalvoVio
 
         private void btnLog_Click(object sender, EventArgs e)
         {
-            Comms packet = new Comms();
-            if (Comms.valveModel == 1)
+            Comms comms = new Comms();
+            if (Comms.valveModel == Comms.SATURN)
             {
                 byte[] dataFetched = new byte[120];
                 txtSending.Text = LocRM.GetString("strReading");
-                dataFetched = packet.fetchData(0x07, 0x49);
+                dataFetched = comms.fetchData(0x07, 0x49);
                 // A zero first byte from fetchData is treated as a failed read, and no log window
                 // opens.
                 if (dataFetched[0] == 0)
@@ -234,8 +234,8 @@ namespace TalvoVio
             else
             {
                 byte[] commandOut = new byte[40];
-                commandOut[0] = 0; commandOut[1] = 0xF5; commandOut[2] = 0;
-                if (packet.sendData(commandOut))
+                commandOut[0] = 0; commandOut[1] = Utility.DISINFECTION_COOL_DOWN; commandOut[2] = 0;
+                if (comms.sendData(commandOut))
                 {
                     txtSending.Text = "OK";
                 }
@@ -258,13 +258,13 @@ namespace TalvoVio
 
         private void btnClear_Click(object sender, EventArgs e)
         {
-            Comms packet = new Comms();
-            if (Comms.valveModel == 1)
+            Comms comms = new Comms();
+            if (Comms.valveModel == Comms.SATURN)
             {
                 txtSending.Text = LocRM.GetString("strClearing");
                 byte[] commandOut = new byte[40];
-                commandOut[0] = 0; commandOut[1] = 0xCB; commandOut[2] = 0;
-                if (packet.sendData(commandOut))
+                commandOut[0] = 0; commandOut[1] = Utility.DISINFECTION_LOG_CLEAR; commandOut[2] = 0;
+                if (comms.sendData(commandOut))
                 {
                     txtSending.Text = "OK";
                 }
@@ -278,8 +278,8 @@ namespace TalvoVio
             else
             {
                 byte[] commandOut = new byte[40];
-                commandOut[0] = 0; commandOut[1] = 0xF2; commandOut[2] = 0;
-                if (packet.sendData(commandOut))
+                commandOut[0] = 0; commandOut[1] = Utility.DISINFECTION_ABORT; commandOut[2] = 0;
+                if (comms.sendData(commandOut))
                 {
                     txtSending.Text = "OK";
                 }

@@ -419,7 +419,7 @@ namespace TalvoVio
             // expects.
             Comms mycomms = new Comms();
 
-            data = mycomms.fetchData(0, 24);
+            data = mycomms.fetchData(0, Utility.DISINFECTION_CONFIG_READ);
 
             if (!Comms.getSuccess())
             {
@@ -486,7 +486,7 @@ namespace TalvoVio
                 // length. The configuration proper starts at byte 3, in the same layout
                 // dataDisplay reads.
                 data[0] = 0;
-                data[1] = 0x98;
+                data[1] = Utility.DISINFECTION_CONFIG_WRITE;
                 data[3] = type;
 
                 if (lang == "en-US")
@@ -571,7 +571,7 @@ namespace TalvoVio
                 nmrUpperTemp.Visible = false;
             }
 
-            if ((data[0] & 0x80) == (byte)0x80)
+            if ((data[0] & 0x80) == 0x80)
             {
                 chkFlow.Checked = true;
             }
@@ -625,13 +625,11 @@ namespace TalvoVio
                 // Integer division, since target is an int. For example, a stored 2750 gives a
                 // target of 2500, and with coeff_1 = 250 this yields 5 minutes, matching
                 // Standard's 500 * 5. A zero coefficient throws and falls into the defaults.
-                double dubLow = target / (2 * coeff_1);
-                timeLower = (byte)dubLow;
+                timeLower = (byte)(target / (2 * coeff_1));
                 nmrLowerTime.Value = timeLower;
                 if (cboType.SelectedIndex == DUTCH_RULE)
                 {
-                    double dubUp = target / (2 * coeff_2);
-                    timeUpper = (byte)dubUp;
+                    timeUpper = (byte)(target / (2 * coeff_2));
                 }
 
                 // The return value is ignored here; the call only shows the warning if loaded

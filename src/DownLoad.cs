@@ -56,7 +56,7 @@ namespace TalvoVio
                 string strHeading = null;
                 // Bit 0 of the second config byte chooses between the variable and fixed outlet
                 // screens.
-                if ((byte)(Comms.valveConfig[1] & 0x01) != 0x01)
+                if ((Comms.valveConfig[1] & 0x01) != 0x01)
                 {
                     strHeading = LocRM.GetString("strOutlet");
                 }
@@ -125,9 +125,9 @@ namespace TalvoVio
         }
         private void btn5_Click(object sender, EventArgs e)
         {
-            SaturnValve satWin = new SaturnValve();
-            satWin.ShowDialog();
-            satWin.Dispose();
+            SaturnValve saturnValve = new SaturnValve();
+            saturnValve.ShowDialog();
+            saturnValve.Dispose();
         }
         private void btn7_Click(object sender, EventArgs e)
         {
@@ -148,7 +148,7 @@ namespace TalvoVio
             lblPoint.Visible = false;
             lblBasic.Visible = true;
             lblBasic.Text = LocRM.GetString("strBasic");
-            valveErrorCode = (byte)(COMPLETE);
+            valveErrorCode = COMPLETE;
             // The top bit of the first primary-data byte flags a valve error, and the second byte
             // then carries the error code passed to the recipe screen.
             if ((Comms.valvePrimaryData[0] & 0x80) == 0x80)

@@ -14,7 +14,7 @@ namespace TalvoVio
         byte[] valveData;
         ResourceManager LocRM = new ResourceManager("TalvoVio.WinFormStrings", typeof(SaturnValve).Assembly);
 
-        const byte SINGLE_POINT = (byte)1;
+        const byte SINGLE_POINT = 1;
         const int DATA_LENGTH = 10;
         byte[] location;
         string strLocation;
@@ -192,11 +192,11 @@ namespace TalvoVio
             Comms newComms = new Comms();
 
             //Read valve Data	
-            inBuffer = newComms.fetchData(2, 0x0B);
+            inBuffer = newComms.fetchData(Utility.VALVE_CONFIG, Utility.VALVE_CONFIG_READ);
             // A reply whose first byte is 0x80 is treated as a failed read, even when the transfer
             // itself reports success.
             if (Comms.getSuccess() == true
-                && inBuffer[0] != 0x80)
+                && inBuffer[0] != Utility.ERROR)
             {
                 fillBoxes(inBuffer);
 
@@ -213,19 +213,19 @@ namespace TalvoVio
 
         }
 
-        private void btnWrite_Click_1(object sender, EventArgs e)
+        private void btnWrite_Click(object sender, EventArgs e)
         {
             txtSending.Text = LocRM.GetString("strWriting");
 
             byte[] outBuf = new byte[40];
 
             //build message to send
-            outBuf[0] = 0x02;
+            outBuf[0] = Utility.VALVE_CONFIG;
             // The bytes from index 3 onward follow the layout that fillBoxes reads, shifted by
             // three header bytes. That is why byte 3 is the flag byte and the values go at 5, 7
             // and 9.
-            outBuf[1] = 0x8b;
-            outBuf[2] = 0x0a;
+            outBuf[1] = Utility.VALVE_CONFIG_WRITE;
+            outBuf[2] = Utility.VALVE_LENGTH;
             // Bit 0x01 is always set. The 0x20 and 0x40 option bits are ORed on top of it.
             outBuf[3] = 0x01;//mandatory bit on
 
@@ -254,7 +254,7 @@ namespace TalvoVio
             Array.Copy(Utility.formatTempFC_Sense(80, tempScale), 0, outBuf, 11, 2);
 
             //save new data to the form's copy
-            Array.Copy(outBuf, 3, valveData, 0, 0x0b - 1);
+            Array.Copy(outBuf, 3, valveData, 0, Utility.VALVE_LENGTH);
 
             Comms newComms = new Comms();
             //stuff to device
@@ -320,7 +320,7 @@ namespace TalvoVio
             // btnWrite
             // 
             this.btnWrite.Location = new System.Drawing.Point(163, 320);
-            this.btnWrite.Click += new System.EventHandler(this.btnWrite_Click_1);
+            this.btnWrite.Click += new System.EventHandler(this.btnWrite_Click);
             // 
             // txtSending
             // 

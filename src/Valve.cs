@@ -20,7 +20,7 @@ namespace TalvoVio
         const byte fahrenheit = 1;
 
         const Boolean Fahrenheit = true;
-        const Boolean Celcius = false;
+        const Boolean Celsius = false;
 
         byte[] valveData;
         string lang;
@@ -61,7 +61,7 @@ namespace TalvoVio
      }
      else
      {
-         tempScale = Celcius;
+         tempScale = Celsius;
      }
 
      lblHeading.Text = LocRM.GetString("strTemperatures");
@@ -72,10 +72,10 @@ namespace TalvoVio
     // big-endian, e.g. 0x01,0x2C gives 300.
     temp = (Comms.outlet[2] << 8) + Comms.outlet[3] ;
     // Maximum is set before Minimum, so the control's range stays valid while both change.
-    nmrSetpoint.Maximum = (Convert.ToDecimal (Utility.tempConvertFC(temp, tempScale)));
+    nmrSetpoint.Maximum = Utility.tempConvertFC(temp, tempScale);
 
     temp = (Comms.outlet[4] << 8) + Comms.outlet[5];
-    nmrSetpoint.Minimum = (Convert.ToDecimal (Utility.tempConvertFC(temp, tempScale)));
+    nmrSetpoint.Minimum = Utility.tempConvertFC(temp, tempScale);
 
     if (tempScale)
     {
@@ -100,7 +100,7 @@ namespace TalvoVio
     // The stored setpoint is clamped to the range because NumericUpDown throws if Value falls
     // outside Minimum..Maximum.
     temp = (valveData[1] << 8) + valveData[2];
-    decTemp = Convert.ToDecimal (Utility.tempConvertFC(temp, tempScale));
+    decTemp = Utility.tempConvertFC(temp, tempScale);
     if (decTemp >= nmrSetpoint.Maximum)
     {
         nmrSetpoint.Value = nmrSetpoint.Maximum;
@@ -115,20 +115,20 @@ namespace TalvoVio
     }
 
     temp = (valveData[3] << 8) + valveData[4];
-    decTemp = Convert.ToDecimal (Utility.tempConvertFC(temp, tempScale));
+    decTemp = Utility.tempConvertFC(temp, tempScale);
     txtOutlet.Text= decTemp.ToString();
 
     // Cold inlet sits at bytes 7-8 and hot at 5-6, the reverse of the screen order.
     temp = (valveData[7] << 8) + valveData[8];
-    decTemp = Convert.ToDecimal (Utility.tempConvertFC(temp, tempScale));
+    decTemp = Utility.tempConvertFC(temp, tempScale);
     txtColdIn.Text = decTemp.ToString();
 
     temp = (valveData[5] << 8) + valveData[6];
-    decTemp = Convert.ToDecimal (Utility.tempConvertFC(temp, tempScale));
+    decTemp = Utility.tempConvertFC(temp, tempScale);
     txtHotIn.Text = decTemp.ToString();
 
     temp = (Comms.outlet[6] << 8) + Comms.outlet[7];
-    decTemp = Convert.ToDecimal (Utility.tempConvertFC(temp, tempScale));
+    decTemp = Utility.tempConvertFC(temp, tempScale);
     defaultSetpoint = decTemp;
 
     this.Text = Comms.strLocation;
@@ -147,7 +147,7 @@ namespace TalvoVio
             txtSending.Text = LocRM.GetString("strReading");
             Comms comms = new Comms();
 
-            valveData = comms.fetchData(0, 1);
+            valveData = comms.fetchData(0, Utility.VALVE_PRIME_READ);
 
             if (!Comms.getSuccess())
             {
@@ -169,19 +169,19 @@ namespace TalvoVio
             // Process the result
             temp = (valveData[1] << 8) + valveData[2];
             // Clamped to the range as in the constructor, since NumericUpDown throws outside it.
-            decTemp = Convert.ToDecimal (Utility.tempConvertFC(temp, tempScale));
+            decTemp = Utility.tempConvertFC(temp, tempScale);
             nmrSetpoint.Value = Math.Max(nmrSetpoint.Minimum, Math.Min(nmrSetpoint.Maximum, decTemp));
 
             temp = (valveData[3] << 8) + valveData[4];
-            decTemp = Convert.ToDecimal (Utility.tempConvertFC(temp, tempScale));
+            decTemp = Utility.tempConvertFC(temp, tempScale);
             txtOutlet.Text = decTemp.ToString();
 
             temp = (valveData[7] << 8) + valveData[8];
-            decTemp = Convert.ToDecimal (Utility.tempConvertFC(temp, tempScale));
+            decTemp = Utility.tempConvertFC(temp, tempScale);
             txtColdIn.Text = decTemp.ToString();
 
             temp = (valveData[5] << 8) + valveData[6];
-            decTemp = Convert.ToDecimal (Utility.tempConvertFC(temp, tempScale));
+            decTemp = Utility.tempConvertFC(temp, tempScale);
             txtHotIn.Text = decTemp.ToString();
 
             txtSending.Text = "OK";
@@ -201,8 +201,8 @@ namespace TalvoVio
             byte[] tempData = new byte[40];
 
             tempData[0] = 0;
-            tempData[1] = 0xA1;
-            tempData[2] = 2;
+            tempData[1] = Utility.SETPOINT_WRITE;
+            tempData[2] = Utility.SETPOINT_LENGTH;
 
             Array.Copy(Utility.formatTempFC(nmrSetpoint.Value, tempScale), 0, tempData, 3, 2);
 

@@ -147,7 +147,7 @@ namespace TalvoVio
             number += valveData[11];
 
             txtVersion.Text = Convert.ToString(number, 10);
-            if (Comms.valveModel == 2)  //C6
+            if (Comms.valveModel == Comms.TITAN)  //C6
             {
                 lblInterface.Visible = false;
                 txtInterfaceVersion.Visible = false;
