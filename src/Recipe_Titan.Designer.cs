@@ -634,7 +634,7 @@ namespace TalvoVio
             this.btnHelpOptions.TabIndex = 68;
             this.btnHelpOptions.Text = "?";
             this.btnHelpOptions.UseVisualStyleBackColor = false;
-            this.btnHelpOptions.Click += new System.EventHandler(this.button1_Click);
+            this.btnHelpOptions.Click += new System.EventHandler(this.btnHelpOptions_Click);
             // 
             // lblOptions
             // 
@@ -870,7 +870,7 @@ namespace TalvoVio
             this.btnHelpSpecial.TabIndex = 68;
             this.btnHelpSpecial.Text = "?";
             this.btnHelpSpecial.UseVisualStyleBackColor = false;
-            this.btnHelpSpecial.Click += new System.EventHandler(this.button3_Click);
+            this.btnHelpSpecial.Click += new System.EventHandler(this.btnHelpSpecial_Click);
             // 
             // lblEngineer
             // 
@@ -1243,7 +1243,7 @@ namespace TalvoVio
             this.btnHelpDisinfection.TabIndex = 68;
             this.btnHelpDisinfection.Text = "?";
             this.btnHelpDisinfection.UseVisualStyleBackColor = false;
-            this.btnHelpDisinfection.Click += new System.EventHandler(this.button2_Click);
+            this.btnHelpDisinfection.Click += new System.EventHandler(this.btnHelpDisinfection_Click);
             // 
             // lblDisinfection
             // 

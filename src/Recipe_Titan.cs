@@ -28,7 +28,7 @@ namespace TalvoVio
         byte[] TDDefaultData = { 0x02, 0xfe };
         private bool scaleSet;
         private const bool Fahrenheit = true;
-        private const bool	Celcius = false;
+        private const bool	Celsius = false;
         private const byte On=1,
                         fahrenheit = 0x01,
 
@@ -212,7 +212,7 @@ namespace TalvoVio
             {
                 txtStatus.Text = LocRM.GetString("strWriting");
                 byte[] buffer = new byte[40];
-                buffer[0] = 0x00; buffer[1] = 0x95; buffer[2] = 0x01;
+                buffer[0] = 0x00; buffer[1] = Utility.VALVE_CAL_WRITE; buffer[2] = Utility.CAL_LENGTH;
                 buffer[3] = Convert.ToByte(nmrCalibration.Value);
                 Comms cmnd = new Comms();
 
@@ -237,7 +237,7 @@ namespace TalvoVio
             }
 
             byte[] buffer = new byte[40];
-            buffer[0] = 0x05; buffer[1] = 0xc3; buffer[2] = 0x14;
+            buffer[0] = Utility.COMMISSION; buffer[1] = Utility.COMMISSION_DATE_WRITE; buffer[2] = Utility.COMMISSION_LENGTH;
 
             string strDate = DateTime.Now.ToShortDateString();
             DialogResult result = MessageBox.Show(LocRM.GetString("strCommMess") + strDate, "", MessageBoxButtons.OKCancel,
@@ -293,9 +293,9 @@ namespace TalvoVio
             if (result == DialogResult.OK)
             {
                 //get compact time
-                buffer[0] = 0x06;
-                buffer[1] = 0xCC;
-                buffer[2] = 0x06;
+                buffer[0] = Utility.SERVICE;
+                buffer[1] = Utility.SERVICE_DATE_WRITE;
+                buffer[2] = Utility.SERVICE_DATE_LENGTH;
                 dateBytes = Utility.compactTime();
                 strDate.Split(delimiters);
 
@@ -333,7 +333,7 @@ namespace TalvoVio
                 nmrSetpoint.Value = defaultSetpoint;
 
                 byte[] buffer = new byte[40];
-                buffer[0] = 0x00; buffer[1] = 0xA1; buffer[2] = 0x02;
+                buffer[0] = 0x00; buffer[1] = Utility.SETPOINT_WRITE; buffer[2] = Utility.SETPOINT_LENGTH;
 
                 Array.Copy(Utility.formatTempFC(nmrSetpoint.Value, tempScale), 0, buffer, 3, 2);
 
@@ -365,8 +365,8 @@ namespace TalvoVio
 
             nmrDefault.Maximum = nmrMax.Value;
 
-            if (nmrMax.Value < nmrMin.Value + (decimal)3)
-                nmrMax.Value = nmrMin.Value + (decimal)3;
+            if (nmrMax.Value < nmrMin.Value + 3)
+                nmrMax.Value = nmrMin.Value + 3;
 
             if (nmrDefault.Value > nmrMax.Value)
                 nmrDefault.Value = nmrMax.Value;
@@ -511,7 +511,7 @@ namespace TalvoVio
             }
             else
             {
-                tempScale = Celcius;
+                tempScale = Celsius;
                 rdoC.Checked = true;
             }
             lblHint.Visible = false;
@@ -632,7 +632,7 @@ namespace TalvoVio
                 nmrUpperAlarm.Minimum = AlarmMinC;
                 nmrLowerAlarm.Maximum = AlarmMaxC;
                 nmrLowerAlarm.Minimum = AlarmMinC;
-                tempScale = Celcius;
+                tempScale = Celsius;
             }
 
             // Load strings
@@ -738,8 +738,8 @@ namespace TalvoVio
 
             errorProvider1.SetError(txtOffset, "");
 
-            if((((decimal)((alarmData[10] << 8) + alarmData[11])) < nmrDisinfectionTimeout.Maximum) && (((decimal)((alarmData[10] << 8) + alarmData[11])) > nmrDisinfectionTimeout.Minimum))
-                nmrDisinfectionTimeout.Value = ((decimal)((alarmData[10] << 8) + alarmData[11]));
+            if (((alarmData[10] << 8) + alarmData[11] < nmrDisinfectionTimeout.Maximum) && ((alarmData[10] << 8) + alarmData[11] > nmrDisinfectionTimeout.Minimum))
+                nmrDisinfectionTimeout.Value = (alarmData[10] << 8) + alarmData[11];
 
 
             if ((outletData[1] & Disinfect) == Disinfect)
@@ -795,7 +795,7 @@ namespace TalvoVio
                 strTime = date.ToShortTimeString();
                 lblCommissioner.Text = strDate + " at " + strTime;
             }
-            if((decimal)nmrSetpoint.Value == 0)
+            if(nmrSetpoint.Value == 0)
                 nmrSetpoint.Value = nmrDefault.Value;
 
             if(valveErrorCode != 0)
@@ -834,7 +834,7 @@ namespace TalvoVio
 
             txtStatus.Text = "Checking Valve type";
             this.Update();
-            buffer = cmnd.fetchData(0x00, 84);
+            buffer = cmnd.fetchData(0x00, Utility.FIRMWARE_READ);
             if (Comms.getSuccess() == false)
             {
                 txtStatus.Text = LocRM.GetString("strFail");
@@ -847,11 +847,11 @@ namespace TalvoVio
             model = (buffer[0] << 8) + buffer[1];
             Thread.Sleep(2000);
 
-            if (model > 11)
+            if (model > SENSE_VALVES)
             {
                 txtStatus.Text = "Checking Status";
                 this.Update();
-                buffer = cmnd.fetchData(0x00, 0x01);
+                buffer = cmnd.fetchData(0x00, Utility.VALVE_PRIME_READ);
                 if ((buffer[0] & 0x01) == 1)
                 {
                     MessageBox.Show(LocRM.GetString("strBigWriteWarning"), "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -869,9 +869,9 @@ namespace TalvoVio
                 this.Update();
 
                 buffer = new byte[40];
-                buffer[0] = 0x09;
-                buffer[1] = 0x8E;
-                buffer[2] = 0x14;
+                buffer[0] = Utility.NO_OUTLET_AND_ALARMS;
+                buffer[1] = Utility.NO_OUTLET_CONFIG_WRITE;
+                buffer[2] = Utility.NO_OUTLET_AND_ALARM_LENGTH;
                 buffer[3] = outletData[0];
                 buffer[4] = outletData[1];
                 Array.Copy(Utility.formatTempFC(nmrMax.Value, tempScale), 0, buffer, 5, 2);
@@ -920,7 +920,7 @@ namespace TalvoVio
                 txtStatus.Text = "Writing Temps";
                 this.Update();
 
-                buffer[0] = 0x00; buffer[1] = 0xA1; buffer[2] = 0x02;
+                buffer[0] = 0x00; buffer[1] = Utility.SETPOINT_WRITE; buffer[2] = Utility.SETPOINT_LENGTH;
                 Array.Copy(Utility.formatTempFC(nmrSetpoint.Value, tempScale), 0, buffer, 3, 2);
 
                 if (cmnd.sendData(buffer))
@@ -947,9 +947,9 @@ namespace TalvoVio
 
                 buffer = new byte[40];
                 buffer[0] = 0x00;
-                buffer[1] = 0x91;
-                buffer[2] = 0x0c;
-                Array.Copy(Utility.formatInt(nmrDisinfectionTimeout.Value), 0, alarmData, DATA_LENGTH, 2);
+                buffer[1] = Utility.RECIRCULATION_VALVE_CONFIG_WRITE;
+                buffer[2] = Utility.RECIRCULATION_CONFIG_LENGTH;
+                Array.Copy(Utility.formatInt(nmrDisinfectionTimeout.Value), 0, alarmData, 10, 2);
                 Array.Copy(alarmData, 0, buffer, 3, 12);
 
                 if (cmnd.sendData(buffer))
@@ -972,7 +972,7 @@ namespace TalvoVio
 			this.Update();
 
 			buffer = new byte[40];
-			buffer[0x00] = 0x00; buffer[0x01] = 0x8b; buffer[0x02] = 0x0a; buffer[0x03] = 0x08;
+			buffer[0x00] = 0x00; buffer[0x01] = Utility.VALVE_CONFIG_WRITE; buffer[0x02] = Utility.VALVE_LENGTH; buffer[0x03] = 0x08;
 			buffer[0x04] = 0x00; buffer[0x05] = 0x00; buffer[0x06] = 0x64; buffer[0x07] = 0x00; 
 			buffer[0x08] = 0xc8; buffer[0x09] = 0x01; buffer[0x0A] = 0x2c;
 
@@ -1023,7 +1023,7 @@ namespace TalvoVio
             //
             //---fetch data for permanent, various locations and commisioning date---//
             //
-            buffer = cmnd.fetchData(0x00, 84);
+            buffer = cmnd.fetchData(0x00, Utility.FIRMWARE_READ);
             if (Comms.getSuccess() == false)
             {
                 txtStatus.Text = LocRM.GetString("strFail");
@@ -1037,8 +1037,8 @@ namespace TalvoVio
             Thread.Sleep(2000);
             
             int model = (buffer[0] << 8) + buffer[1];
-            cmnd.fetchData(0x01, 0x00);
-            if (model > 11)
+            cmnd.fetchData(READ_VALVE, COMPLETE);
+            if (model > SENSE_VALVES)
             {
                 valveInfo = Comms.permanentData;
                 valveData = Comms.valvePrimaryData;
@@ -1084,7 +1084,7 @@ namespace TalvoVio
         {
             byte[] buffer = new byte[40];
 
-            buffer[0] = 0x00; buffer[1] = 0xA1; buffer[2] = 0x02;
+            buffer[0] = 0x00; buffer[1] = Utility.SETPOINT_WRITE; buffer[2] = Utility.SETPOINT_LENGTH;
             Array.Copy(Utility.formatTempFC(nmrSetpoint.Value, tempScale), 0, buffer, 3, 2);
 
             Comms cmnd = new Comms();
@@ -1109,7 +1109,7 @@ namespace TalvoVio
                 buffer[3] = (byte)(Comms.valvePrimaryData[0] & 0xfe);
             else
                 buffer[3] = (byte)(Comms.valvePrimaryData[0] | 0x01);
-            buffer[0] = 0x00; buffer[1] = 0x81; buffer[2] = 0x03;
+            buffer[0] = 0x00; buffer[1] = Utility.VALVE_PRIME_WRITE; buffer[2] = Utility.PRIME_LENGTH;
 
             Comms cmnd = new Comms();
             if (cmnd.sendData(buffer))
@@ -1140,7 +1140,7 @@ namespace TalvoVio
         // Disinfection panel
         private void btnArm_Click(object sender, EventArgs e)
         {
-            if ((Comms.outlet[1] & 64) == 64)
+            if ((Comms.outlet[1] & Disinfect) == Disinfect)
             {
                 armTime = true;
                 lblLastDisinfection.Visible = false;
@@ -1149,7 +1149,7 @@ namespace TalvoVio
                 lblDisinfector.Visible = false;
                 txtSending.Text = LocRM.GetString("strArming");
                 byte[] buffer = new byte[40];
-                buffer[0] = 0x00; buffer[1] = 0xf0; buffer[2] = 0x00;
+                buffer[0] = 0x00; buffer[1] = Utility.DISINFECTION_ARM; buffer[2] = 0x00;
 
                 Comms cmnd = new Comms();
                 if (cmnd.sendData(buffer))
@@ -1209,14 +1209,14 @@ namespace TalvoVio
             {
                 byte[] buffer = new byte[40], dateBytes = new byte[4];
 
-                if (Comms.valveModel == 1)
+                if (Comms.valveModel == Comms.SATURN)
                 {
                     btnLog.Enabled = false;
                     btnClear.Enabled = false;
                 }
 
                 txtSending.Text = LocRM.GetString("strTriggering");
-                buffer[0] = 0x08; buffer[1] = 0xf1; buffer[2] = 0x00;
+                buffer[0] = Utility.DISINFECT; buffer[1] = Utility.DISINFECTION_TRIGGER; buffer[2] = 0x00;
                 dateBytes = Utility.compactTime();
                 Array.Copy(dateBytes, 0, buffer, 3, 4);
                 Array.Copy(dateBytes, 0, Comms.disinfectDate, 0, 4);
@@ -1235,7 +1235,7 @@ namespace TalvoVio
                     this.Update();
                     time = DISINFECT_TIME;
                     txtTimer.Text = time.ToString();
-                    if (Comms.valveModel == 1)
+                    if (Comms.valveModel == Comms.SATURN)
                     {
                         lblHint.Text = LocRM.GetString("strWarnText");
                     }
@@ -1260,7 +1260,7 @@ namespace TalvoVio
             Comms cmnd = new Comms();
             byte[] buffer = new byte[40];
 
-            buffer[0] = 0x00; buffer[1] = 0xf5; buffer[2] = 0x00;
+            buffer[0] = 0x00; buffer[1] = Utility.DISINFECTION_COOL_DOWN; buffer[2] = 0x00;
 
             if (cmnd.sendData(buffer))
             {
@@ -1280,11 +1280,11 @@ namespace TalvoVio
         private void btnClear_Click(object sender, EventArgs e)
         {
             Comms cmnd = new Comms();
-            if (Comms.valveModel == 1)
+            if (Comms.valveModel == Comms.SATURN)
             {
                 txtSending.Text = LocRM.GetString("strClearing");
                 byte[] buffer = new byte[40];
-                buffer[0] = 0x00; buffer[1] = 0xcb; buffer[2] = 0x00;
+                buffer[0] = 0x00; buffer[1] = Utility.DISINFECTION_LOG_CLEAR; buffer[2] = 0x00;
                 if (cmnd.sendData(buffer))
                 {
                     txtSending.Text = "OK";
@@ -1297,7 +1297,7 @@ namespace TalvoVio
             else
             {
                 byte[] buffer = new byte[40];
-                buffer[0] = 0x00; buffer[1] = 0xf2; buffer[2] = 0x00;
+                buffer[0] = 0x00; buffer[1] = Utility.DISINFECTION_ABORT; buffer[2] = 0x00;
                 if (cmnd.sendData(buffer))
                 {
                     btnTrigger.Enabled = false;
@@ -1563,19 +1563,19 @@ namespace TalvoVio
         }
 
         #region Help Boxes
-        private void button1_Click(object sender, EventArgs e)
+        private void btnHelpOptions_Click(object sender, EventArgs e)
         {
             HelpBox help = new HelpBox(1);
             help.Show();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnHelpDisinfection_Click(object sender, EventArgs e)
         {
             HelpBox help = new HelpBox(2);
             help.Show();
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnHelpSpecial_Click(object sender, EventArgs e)
         {
             HelpBox help = new HelpBox(3);
             help.Show();
@@ -1664,7 +1664,7 @@ namespace TalvoVio
                 nmrDisinfectionSetpoint.Value = nmrDisinfectionSetpoint.Minimum;
 
             if (rdoF.Checked == true)
-                Array.Copy(Utility.formatInt((decimal)(degFtodegCConverter(Convert.ToInt32(nmrDisinfectionSetpoint.Value)) * 10)), 0, disinfectTemp, 0, 2);
+                Array.Copy(Utility.formatInt(degFtodegCConverter(Convert.ToInt32(nmrDisinfectionSetpoint.Value)) * 10), 0, disinfectTemp, 0, 2);
 
             else
                 Array.Copy(Utility.formatInt(nmrDisinfectionSetpoint.Value * 10), 0, disinfectTemp, 0, 2);
