@@ -100,7 +100,7 @@ namespace TalvoVio
 		private string path_save, path_read;
 		private DateTime date;
         
-        #region formaComponents
+        #region formComponents
 
         private IContainer components;
         private Panel pnlBath;
@@ -243,7 +243,7 @@ namespace TalvoVio
         private Button btnHelpOutlet2;
         private Button btnHelpOutlet1;
         private Button btnHelpEngineer;
-        private Button brnHwelpValve;
+        private Button btnHelpValve;
         private Button btnHelpDisinfectConfig;
         private Button btnHelpUsage;
         private Button btnHelpDisinfection;
@@ -391,7 +391,7 @@ namespace TalvoVio
             String out_value, out_time, model = "";
             // The low four bits of the configuration byte are the valve type: 1 bath, 2 shower,
             // 3 both, 4 bidet, 8 basin. Types other than 1-3 take the shower-only layout.
-            Int32 valveType = valveData[1] & 0x0F, strSerial = 0, item = 0, raw;
+            Int32 valveType = valveData[1] & 0x0F, number = 0, item = 0, raw;
             Boolean dataValid;
             Int32 year, month, day, time, hour, min;
 
@@ -678,12 +678,11 @@ namespace TalvoVio
 				// Now the info data		
 				dataValid = true;			// Date time checks first as it could be invalid
 				
-				strSerial = (valveInfo[0] << 24);
-				strSerial += (valveInfo[1] << 16);
-				strSerial += (valveInfo[2] << 8);
-				strSerial += valveInfo[3];
-				// DEFAULT_MAX_TIME is 10, so this is a base-10 conversion.
-				this.lblSerial.Text = Convert.ToString(strSerial, DEFAULT_MAX_TIME);	// or this.serialNo
+				number = (valveInfo[0] << 24);
+				number += (valveInfo[1] << 16);
+				number += (valveInfo[2] << 8);
+				number += valveInfo[3];
+				this.lblSerial.Text = Convert.ToString(number, 10);	// or this.serialNo
 				// Packed date: byte 0 is the year after 2000 and byte 1 is the day. The high
 				// nibble of byte 2 is the month. The low nibble of byte 2 and byte 3 form a 12-bit
 				// minute-of-day. Example: July 14:30 is 870 = 0x366, stored as 0x73 0x66.
@@ -711,12 +710,12 @@ namespace TalvoVio
                     this.lblDate.Text = out_value + " " + out_time;
 				}
 				
-				strSerial = (valveInfo[8] << 8);
-				strSerial += valveInfo[9];
+				number = (valveInfo[8] << 8);
+				number += valveInfo[9];
 				 // Firmware version
-				strSerial = (valveInfo[10] << 8);
-				strSerial += valveInfo[11];
-				this.lblFirmware.Text = Convert.ToString(strSerial, DEFAULT_MAX_TIME);
+				number = (valveInfo[10] << 8);
+				number += valveInfo[11];
+				this.lblFirmware.Text = Convert.ToString(number, 10);
 				
 				if (Comms.valveModel == TITAN)
 				{
@@ -873,7 +872,7 @@ namespace TalvoVio
 			// lower time ÷ 2^(0.2·i)), which equals 250 × 2^(0.2·(i − span)). Example: lower 60,
 			// upper 65, lower time 5 gives 6 points, a target of 1250, and points from 125 up to
 			// 250.
-			target = (int)(500 * ((double)nmrLowerTime.Value / Math.Pow(2, 0.2 * ((double)tempUpper - (double)tempLower))));
+			target = (int)(500 * ((double)nmrLowerTime.Value / Math.Pow(2, 0.2 * (tempUpper - tempLower))));
 			for (int i = 0; i < noDataPoints; i++)
 				data[i] = (byte) (target / (2 * ((double) nmrLowerTime.Value / Math.Pow(2, (0.2 * i)))));
 			return data;
@@ -904,7 +903,7 @@ namespace TalvoVio
 			txtStatus.Text = "Checking Valve type";
 			this.Update();
 			// The two-byte model code must be 11 or less for the write to proceed.
-			sendBytes = osComms.fetchData(0, 0x54);
+			sendBytes = osComms.fetchData(0, Utility.FIRMWARE_READ);
 			
 			if (Comms.getSuccess() == false)
 			{
@@ -921,7 +920,7 @@ namespace TalvoVio
 				
 				txtStatus.Text = "Checking Valve Configuration";
 				this.Update();
-				sendBytes = osComms.fetchData(0, 0x0B);
+				sendBytes = osComms.fetchData(0, Utility.VALVE_CONFIG_READ);
 				
 				
 				if (Comms.getSuccess() == false)
@@ -948,9 +947,9 @@ namespace TalvoVio
 				this.Update();
 				// Header bytes: 0 is a command byte, 1 is the register, and 2 is the payload
 				// length. The payload starts at byte 3.
-				sendBytes[0] = 0x02;
-				sendBytes[1] = 0x8B;
-				sendBytes[2] = 0x0A;
+				sendBytes[0] = Utility.VALVE_CONFIG;
+				sendBytes[1] = Utility.VALVE_CONFIG_WRITE;
+				sendBytes[2] = Utility.VALVE_LENGTH;
 				sendBytes[3] = 0x01;
 				
 				if (chkDutyFlush.Checked == true)
@@ -996,9 +995,9 @@ namespace TalvoVio
                 txtStatus.Text = "Writing Outlet 1";
                 this.Update();
 				
-				sendBytes[0] = 0x03;
-				sendBytes[1] = 0x8C;
-				sendBytes[2] = 11;		// length
+				sendBytes[0] = Utility.SHOWER_CONFIG;
+				sendBytes[1] = Utility.SHOWER_WRITE;
+				sendBytes[2] = Utility.SHOWER_LENGTH;		// length
 				sendBytes[3] = SHOWER;		// outlet
 				sendBytes[4] = 0x01;		// flags
 				sendBytes[5] = ALL_OUTLETS;
@@ -1047,9 +1046,9 @@ namespace TalvoVio
                     txtStatus.Text = "Writing Outlet 2";
                     this.Update();
 
-					sendBytes[0] = 4;
-					sendBytes[1] = 0x8D;
-					sendBytes[2] = OUTLET1_LENGTH;
+					sendBytes[0] = Utility.BATH_CONFIG;
+					sendBytes[1] = Utility.BATH_WRITE;
+					sendBytes[2] = Utility.BATH_LENGTH;
 					sendBytes[3] = BATH;
 					sendBytes[4] = 0x01;
 					
@@ -1064,9 +1063,9 @@ namespace TalvoVio
                     Array.Copy(Utility.formatTempFC_Sense(nmrOutlet2Default.Value, this.tempScale), 0, sendBytes, 9, 2);
 					// Add units
 					
-					sendBytes[SENSE_VALVES] = 0;
-					sendBytes[OUTLET1_LENGTH] = 0;
-					sendBytes[OUTLET2_LENGTH] = 0;
+					sendBytes[11] = 0;
+					sendBytes[12] = 0;
+					sendBytes[13] = 0;
 					
 					// Now for the full cold star
 					sendBytes[14] = 0;
@@ -1114,7 +1113,7 @@ namespace TalvoVio
 						flow = 0x80;
 					configByte |= flow;
 					sendBytes[0] = 0x00;
-					sendBytes[1] = 0x98;
+					sendBytes[1] = Utility.DISINFECTION_CONFIG_WRITE;
 					sendBytes[3] = configByte;
 					sendBytes[5] = (byte)nmrLowerTemp.Value;
 					sendBytes[6] = (byte)nmrUpperTemp.Value;
@@ -1122,21 +1121,21 @@ namespace TalvoVio
 					sendBytes[8] = (byte)nmrWarmupTime.Value;
 					
 					if (cboType.SelectedIndex == 1)
-						Array.Copy(Exponential(), 0, sendBytes, SENSE_VALVES, noDataPoints);
+						Array.Copy(Exponential(), 0, sendBytes, 11, noDataPoints);
 					else
-						Array.Copy(Standard(), 0, sendBytes, SENSE_VALVES, noDataPoints);
+						Array.Copy(Standard(), 0, sendBytes, 11, noDataPoints);
 					
 					sendBytes[4] = noDataPoints;
 					// The length byte counts the 8 fixed bytes (3 to 10) plus the table. The table
-					// starts at byte 11, which is why SENSE_VALVES is used here as an offset.
+					// starts at byte 11.
 					sendBytes[2] = (byte)(8 + noDataPoints);
 					
 					// The target is scaled by 1.1 before it is sent, and refreshScreen divides it
 					// back out. Both sides must change together. Example: 2500 becomes 2750, sent
 					// as 0x0A 0xBE.
-					target = (int)((double) target * 1.1);
+					target = (int)(target * 1.1);
 					sendBytes[9] = (byte)(target >> 8);
-					sendBytes[DEFAULT_MAX_TIME] = (byte)(target & 0xFF);
+					sendBytes[10] = (byte)(target & 0xFF);
 					
 					if (osComms.sendData(sendBytes))
 					{
@@ -1166,8 +1165,8 @@ namespace TalvoVio
 				txtStatus.Text = LocRM.GetString("strWriting");
 				
 				sendBytes[0] = 0;
-				sendBytes[1] = 0x97;
-				sendBytes[2] = 7;
+				sendBytes[1] = Utility.INTERFACE_WRITE;
+				sendBytes[2] = Utility.INTERFACE_LENGTH;
 				
 				// Minutes × 60 + seconds, sent high byte first. Example: 1:30 gives 90, sent as
 				// 0x00 0x5A.
@@ -1216,7 +1215,7 @@ namespace TalvoVio
 
             txtStatus.Text = "Checking Valve type";
             this.Update();
-            sendBytes = osComms.fetchData(0, 0x54);
+            sendBytes = osComms.fetchData(0, Utility.FIRMWARE_READ);
 
             if (Comms.getSuccess() == false)
             {
@@ -1275,7 +1274,7 @@ namespace TalvoVio
 			// 90-byte recipe file: byte 0 is 1 to mark a Sense recipe. Bytes 1–8 are valve data,
 			// 9–20 outlet 1, 21–33 outlet 2, 34–37 flow times, and 38 onward the disinfection
 			// configuration.
-			byte[] fileBytes = new byte[FLOW * 30];
+			byte[] fileBytes = new byte[90];
 			fileBytes[0] = 1;			// a Sense Recipe file - VALIDATE on open
 			
 			if (chkDutyFlush.Checked == true)
@@ -1319,9 +1318,9 @@ namespace TalvoVio
 			// Now for the full cold star
 			
 			if (chkFullCold.Checked == true)
-				showerData[SENSE_VALVES] = 0x01;
+				showerData[11] = 0x01;
 			else
-				showerData[SENSE_VALVES] = 0x00;
+				showerData[11] = 0x00;
 			
 			Array.Copy(showerData, 0, fileBytes, 9, OUTLET1_LENGTH);
 			
@@ -1344,14 +1343,14 @@ namespace TalvoVio
 			
 			bathData[8] = 0x00;
 			bathData[9] = 0x00;
-			bathData[DEFAULT_MAX_TIME] = 0x00;
-			bathData[SENSE_VALVES] = 0x00;
+			bathData[10] = 0x00;
+			bathData[11] = 0x00;
 			
 			// Now for the full cold star
 			if (chkFullCold.Checked == true)
-				bathData[OUTLET1_LENGTH] = 0x01;
+				bathData[12] = 0x01;
 			else
-				bathData[OUTLET1_LENGTH] = 0x00;
+				bathData[12] = 0x00;
 			
 			Array.Copy(bathData, 0, fileBytes, 21, OUTLET2_LENGTH);
 			
@@ -1386,7 +1385,7 @@ namespace TalvoVio
 			
 			// The same × 1.1 scaling as the valve write, so that files and valves read back
 			// identically.
-			target = (int)((double) target * 1.1);
+			target = (int)(target * 1.1);
 			disinfectionConfig[6] = (byte)(target >> 8);
 			disinfectionConfig[7] = (byte)(target & 0xFF);
 			
@@ -1636,15 +1635,15 @@ namespace TalvoVio
             char[] splitter = { '/', ':', '.', '-' };
             
             
-            string anal_date = System.DateTime.Now.ToShortDateString();
-            string[] datePart = anal_date.Split(splitter);
+            string strDate = System.DateTime.Now.ToShortDateString();
+            string[] datePart = strDate.Split(splitter);
 
-            DialogResult result = (MessageBox.Show(LocRM.GetString("strServMess") + anal_date, "", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning));
+            DialogResult result = (MessageBox.Show(LocRM.GetString("strServMess") + strDate, "", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning));
             if (result == DialogResult.OK)
             {
-                sendBytes[0] = 0x06;
-                sendBytes[1] = 0xCC;
-                sendBytes[2] = 6;
+                sendBytes[0] = Utility.SERVICE;
+                sendBytes[1] = Utility.SERVICE_DATE_WRITE;
+                sendBytes[2] = Utility.SERVICE_DATE_LENGTH;
                 // The packet is a packed 4-byte timestamp followed by the user ID, high byte
                 // first.
                 date = Utility.compactTime();
@@ -1677,12 +1676,12 @@ namespace TalvoVio
             }
 
             byte[] sendBytes = new byte[40];
-            sendBytes[0] = 0x05;
-            sendBytes[1] = 0xC3;
-            sendBytes[2] = 20;
+            sendBytes[0] = Utility.COMMISSION;
+            sendBytes[1] = Utility.COMMISSION_DATE_WRITE;
+            sendBytes[2] = Utility.COMMISSION_LENGTH;
 
-            string anal_date = System.DateTime.Now.ToShortDateString();
-            DialogResult result = (MessageBox.Show(LocRM.GetString("strCommMess") + anal_date, "", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning));
+            string strDate = System.DateTime.Now.ToShortDateString();
+            DialogResult result = (MessageBox.Show(LocRM.GetString("strCommMess") + strDate, "", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning));
             if (result == DialogResult.OK)
             {
                 Array.Copy(Utility.compactTime(), 0, sendBytes, 3, 4);
@@ -1771,8 +1770,8 @@ namespace TalvoVio
 				txtStatus.Text = LocRM.GetString("strWriting");
 				byte[] sendBytes = new byte[40];
 				sendBytes[0] = 0x00;
-				sendBytes[1] = 0x95;
-				sendBytes[2] = 1;
+				sendBytes[1] = Utility.VALVE_CAL_WRITE;
+				sendBytes[2] = Utility.CAL_LENGTH;
 				// Convert.ToByte throws above 255, and the spinner caps the value at 255.
 				sendBytes[3] = Convert.ToByte(nmrCalibration.Value);
 				Comms osComms = new Comms();
@@ -1942,7 +1941,7 @@ namespace TalvoVio
 
             txtSending.Text = "Checking Valve Configuration";
             this.Update();
-            sendBytes = osComms.fetchData(0, 0x0B);
+            sendBytes = osComms.fetchData(0, Utility.VALVE_CONFIG_READ);
 
 
             if (Comms.getSuccess() == false)
@@ -1963,7 +1962,7 @@ namespace TalvoVio
                 txtSending.Text = LocRM.GetString("strArming");
 
                 sendBytes[0] = 0x00;
-                sendBytes[1] = 0xF0;
+                sendBytes[1] = Utility.DISINFECTION_ARM;
                 sendBytes[2] = 0;
 
                 if (osComms.sendData(sendBytes))
@@ -1971,7 +1970,7 @@ namespace TalvoVio
                     // The countdown starts at 25 seconds. Trigger becomes enabled when it reaches
                     // 22, about three seconds later, and the countdown stops at 0.
                     time = ARM_TIME;
-                    block = 3;
+                    block = BLOCK_TIME;
                     timer1.Enabled = true;
                 }
                 else
@@ -2045,8 +2044,8 @@ namespace TalvoVio
 
                 txtSending.Text = LocRM.GetString("strTriggering");
 
-                sendBytes[0] = 0x08;
-                sendBytes[1] = 0xF1;
+                sendBytes[0] = Utility.DISINFECT;
+                sendBytes[1] = Utility.DISINFECTION_TRIGGER;
                 sendBytes[2] = 0;
                 date = Utility.compactTime();
 
@@ -2095,8 +2094,8 @@ namespace TalvoVio
                 byte[] fileBytes = new byte[120];
                 txtSending.Text = LocRM.GetString("strReading");
 
-                // 73 log bytes are fetched. A zero first byte is treated as failure.
-                fileBytes = osComms.fetchData(7, 73);
+                // A zero first byte is treated as failure.
+                fileBytes = osComms.fetchData(7, 0x49);
 
 
                 if (fileBytes[0] == 0)
@@ -2114,7 +2113,7 @@ namespace TalvoVio
             {
                 byte[] sendBytes = new byte[40];
                 sendBytes[0] = 0x00;
-                sendBytes[1] = 0xF5;
+                sendBytes[1] = Utility.DISINFECTION_COOL_DOWN;
                 sendBytes[2] = 0x00;
                      
                 if (osComms.sendData(sendBytes))
@@ -2141,7 +2140,7 @@ namespace TalvoVio
 
                 byte[] sendBytes = new byte[40];
                 sendBytes[0] = 0x00;
-                sendBytes[1] = 0xCB;
+                sendBytes[1] = Utility.DISINFECTION_LOG_CLEAR;
                 sendBytes[2] = 0x00;
                 if (osComms.sendData(sendBytes))
                     txtSending.Text = "OK";
@@ -2152,7 +2151,7 @@ namespace TalvoVio
             {
                 byte[] sendBytes = new byte[40];
                 sendBytes[0] = 0x00;
-                sendBytes[1] = 0xF2;
+                sendBytes[1] = Utility.DISINFECTION_ABORT;
                 sendBytes[2] = 0x00;
 
                 if (osComms.sendData(sendBytes))
@@ -2207,9 +2206,9 @@ namespace TalvoVio
                 string out_time = date.ToShortTimeString();
 
                 // The disinfector ID is two bytes, high byte first.
-                Int32 strSerial = (Comms.disinfectID[0] << 8);
-                strSerial += Comms.disinfectID[1];
-                this.lblDisinfector.Text = strSerial.ToString();
+                Int32 dataID = (Comms.disinfectID[0] << 8);
+                dataID += Comms.disinfectID[1];
+                this.lblDisinfector.Text = dataID.ToString();
                 this.lblDisinfectedWhen.Text = out_value + LocRM.GetString("strAt") + out_time;
 
             }
@@ -2372,7 +2371,7 @@ namespace TalvoVio
             this.btnHelpEngineer = new System.Windows.Forms.Button();
             this.btnHelpDisinfectConfig = new System.Windows.Forms.Button();
             this.btnHelpDisinfection = new System.Windows.Forms.Button();
-            this.brnHwelpValve = new System.Windows.Forms.Button();
+            this.btnHelpValve = new System.Windows.Forms.Button();
             this.btnHelpUsage = new System.Windows.Forms.Button();
             this.lblEngineer = new System.Windows.Forms.Label();
             lblHours = new System.Windows.Forms.Label();
@@ -2582,7 +2581,7 @@ namespace TalvoVio
             // 
             this.pnlValve.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.pnlValve.Controls.Add(this.lblWait);
-            this.pnlValve.Controls.Add(this.brnHwelpValve);
+            this.pnlValve.Controls.Add(this.btnHelpValve);
             this.pnlValve.Controls.Add(this.lblDutyFlush);
             this.pnlValve.Controls.Add(lblHours);
             this.pnlValve.Controls.Add(this.lblDays);
@@ -3434,12 +3433,12 @@ namespace TalvoVio
             this.btnHelpDisinfection.Name = "btnHelpDisinfection";
             this.btnHelpDisinfection.UseVisualStyleBackColor = true;
             // 
-            // brnHwelpValve
+            // btnHelpValve
             // 
-            resources.ApplyResources(this.brnHwelpValve, "brnHwelpValve");
-            this.brnHwelpValve.ForeColor = System.Drawing.Color.Blue;
-            this.brnHwelpValve.Name = "brnHwelpValve";
-            this.brnHwelpValve.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.btnHelpValve, "btnHelpValve");
+            this.btnHelpValve.ForeColor = System.Drawing.Color.Blue;
+            this.btnHelpValve.Name = "btnHelpValve";
+            this.btnHelpValve.UseVisualStyleBackColor = true;
             // 
             // btnHelpUsage
             // 
