@@ -89,7 +89,7 @@ namespace TalvoVio
                 lblDisinfectedWhen.Visible = false;
                 lblDisinfector.Visible = false;
                 txtSending.Text = LocRM.GetString("strArming");
-                byte[] commandOut = new byte[40];
+                byte[] commandOut = new byte[Utility.BUFFER_LENGTH];
                 commandOut[0] = 0;
                 commandOut[1] = Utility.DISINFECTION_ARM;
                 commandOut[2] = 0;
@@ -151,7 +151,7 @@ namespace TalvoVio
             // turns red once the trigger is sent, so a second click cannot resend the command.
             if (txtLight.BackColor == System.Drawing.Color.Green)
             {
-                byte[] commandOut = new byte[40];
+                byte[] commandOut = new byte[Utility.BUFFER_LENGTH];
                 byte[] timeData = new byte[4];
                 if (Comms.valveModel == Comms.SATURN)
                 {
@@ -233,7 +233,7 @@ namespace TalvoVio
             }
             else
             {
-                byte[] commandOut = new byte[40];
+                byte[] commandOut = new byte[Utility.BUFFER_LENGTH];
                 commandOut[0] = 0; commandOut[1] = Utility.DISINFECTION_COOL_DOWN; commandOut[2] = 0;
                 if (comms.sendData(commandOut))
                 {
@@ -262,7 +262,7 @@ namespace TalvoVio
             if (Comms.valveModel == Comms.SATURN)
             {
                 txtSending.Text = LocRM.GetString("strClearing");
-                byte[] commandOut = new byte[40];
+                byte[] commandOut = new byte[Utility.BUFFER_LENGTH];
                 commandOut[0] = 0; commandOut[1] = Utility.DISINFECTION_LOG_CLEAR; commandOut[2] = 0;
                 if (comms.sendData(commandOut))
                 {
@@ -277,7 +277,7 @@ namespace TalvoVio
             }
             else
             {
-                byte[] commandOut = new byte[40];
+                byte[] commandOut = new byte[Utility.BUFFER_LENGTH];
                 commandOut[0] = 0; commandOut[1] = Utility.DISINFECTION_ABORT; commandOut[2] = 0;
                 if (comms.sendData(commandOut))
                 {

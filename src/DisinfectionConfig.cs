@@ -414,7 +414,7 @@ namespace TalvoVio
         private void btnRead_Click(object sender, EventArgs e)
         {
             txtSending.Text = LocRM.GetString("strReading");
-            byte[] data = new byte[40];
+            byte[] data = new byte[Utility.BUFFER_LENGTH];
             // fetchData replaces the array allocated above; its layout is the one dataDisplay
             // expects.
             Comms mycomms = new Comms();
@@ -461,7 +461,7 @@ namespace TalvoVio
         private void btnWrite_Click(object sender, EventArgs e)
         {
             txtSending.Text = LocRM.GetString("strWriting");
-            byte[] data = new byte[40];
+            byte[] data = new byte[Utility.BUFFER_LENGTH];
 
             if (checkData())
             {

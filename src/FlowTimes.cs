@@ -112,7 +112,7 @@ namespace TalvoVio
         private void btnWrite_Click(object sender, EventArgs e)
         {
             txtSending.Text = LocRM.GetString("strWriting");
-            byte[] sendBytes = new byte[40];
+            byte[] sendBytes = new byte[Utility.BUFFER_LENGTH];
             sendBytes[0] = 0;
             sendBytes[1] = Utility.INTERFACE_WRITE;
             sendBytes[2] = Utility.INTERFACE_LENGTH;

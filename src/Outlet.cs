@@ -147,7 +147,7 @@ namespace TalvoVio
         private void btnWrite_Click(object sender, EventArgs e)
         {
             txtSending.Text = LocRM.GetString("strWriting");
-            byte[] sendBytes = new byte[40];
+            byte[] sendBytes = new byte[Utility.BUFFER_LENGTH];
             byte[] data = (byte[])block.Clone();
             Array.Copy(Utility.formatTempFC_Sense(nmrMax.Value, Celsius), 0, data, maxIndex, 2);
             Array.Copy(Utility.formatTempFC_Sense(nmrMin.Value, Celsius), 0, data, maxIndex + 2, 2);

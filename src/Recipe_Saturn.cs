@@ -895,7 +895,7 @@ namespace TalvoVio
 		private void btnWrite_Click(object sender, EventArgs e)
 		{
 	
-			byte[] sendBytes = new byte[40];
+			byte[] sendBytes = new byte[Utility.BUFFER_LENGTH];
 			Int32 valveType;
 			
 			Comms osComms = new Comms();
@@ -1630,7 +1630,7 @@ namespace TalvoVio
                 MessageBox.Show(LocRM.GetString("strBigWriteWarning"), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            byte[] sendBytes = new byte[40];
+            byte[] sendBytes = new byte[Utility.BUFFER_LENGTH];
             byte[] date = new byte[4];
             char[] splitter = { '/', ':', '.', '-' };
             
@@ -1675,7 +1675,7 @@ namespace TalvoVio
                 return;
             }
 
-            byte[] sendBytes = new byte[40];
+            byte[] sendBytes = new byte[Utility.BUFFER_LENGTH];
             sendBytes[0] = Utility.COMMISSION;
             sendBytes[1] = Utility.COMMISSION_DATE_WRITE;
             sendBytes[2] = Utility.COMMISSION_LENGTH;
@@ -1768,7 +1768,7 @@ namespace TalvoVio
 			if (result == DialogResult.OK) // save the date and name
 			{
 				txtStatus.Text = LocRM.GetString("strWriting");
-				byte[] sendBytes = new byte[40];
+				byte[] sendBytes = new byte[Utility.BUFFER_LENGTH];
 				sendBytes[0] = 0x00;
 				sendBytes[1] = Utility.VALVE_CAL_WRITE;
 				sendBytes[2] = Utility.CAL_LENGTH;
@@ -2033,7 +2033,7 @@ namespace TalvoVio
             // A trigger is only sent while the light is green, meaning the arm window is open.
             if (txtLight.BackColor == Color.Green)
             {
-                byte[] sendBytes = new byte[40];
+                byte[] sendBytes = new byte[Utility.BUFFER_LENGTH];
                 byte[] date = new byte[4];
 
                 if (Comms.valveModel == SATURN)
@@ -2111,7 +2111,7 @@ namespace TalvoVio
             }
             else        // time to trigger on a Titan!
             {
-                byte[] sendBytes = new byte[40];
+                byte[] sendBytes = new byte[Utility.BUFFER_LENGTH];
                 sendBytes[0] = 0x00;
                 sendBytes[1] = Utility.DISINFECTION_COOL_DOWN;
                 sendBytes[2] = 0x00;
@@ -2138,7 +2138,7 @@ namespace TalvoVio
             {
                 txtSending.Text = LocRM.GetString("strClearing");
 
-                byte[] sendBytes = new byte[40];
+                byte[] sendBytes = new byte[Utility.BUFFER_LENGTH];
                 sendBytes[0] = 0x00;
                 sendBytes[1] = Utility.DISINFECTION_LOG_CLEAR;
                 sendBytes[2] = 0x00;
@@ -2149,7 +2149,7 @@ namespace TalvoVio
             }
             else
             {
-                byte[] sendBytes = new byte[40];
+                byte[] sendBytes = new byte[Utility.BUFFER_LENGTH];
                 sendBytes[0] = 0x00;
                 sendBytes[1] = Utility.DISINFECTION_ABORT;
                 sendBytes[2] = 0x00;

@@ -211,7 +211,7 @@ namespace TalvoVio
             if (result == DialogResult.OK)
             {
                 txtStatus.Text = LocRM.GetString("strWriting");
-                byte[] buffer = new byte[40];
+                byte[] buffer = new byte[Utility.BUFFER_LENGTH];
                 buffer[0] = 0x00; buffer[1] = Utility.VALVE_CAL_WRITE; buffer[2] = Utility.CAL_LENGTH;
                 buffer[3] = Convert.ToByte(nmrCalibration.Value);
                 Comms cmnd = new Comms();
@@ -236,7 +236,7 @@ namespace TalvoVio
                 return;
             }
 
-            byte[] buffer = new byte[40];
+            byte[] buffer = new byte[Utility.BUFFER_LENGTH];
             buffer[0] = Utility.COMMISSION; buffer[1] = Utility.COMMISSION_DATE_WRITE; buffer[2] = Utility.COMMISSION_LENGTH;
 
             string strDate = DateTime.Now.ToShortDateString();
@@ -282,7 +282,7 @@ namespace TalvoVio
                 return;
             }
 
-            byte[] buffer = new byte[40];
+            byte[] buffer = new byte[Utility.BUFFER_LENGTH];
             byte[] dateBytes = new byte[4] { 0, 0, 0, 0 };
             char[] delimiters = { '/', ':', '.', '-' };
 
@@ -332,7 +332,7 @@ namespace TalvoVio
             {
                 nmrSetpoint.Value = defaultSetpoint;
 
-                byte[] buffer = new byte[40];
+                byte[] buffer = new byte[Utility.BUFFER_LENGTH];
                 buffer[0] = 0x00; buffer[1] = Utility.SETPOINT_WRITE; buffer[2] = Utility.SETPOINT_LENGTH;
 
                 Array.Copy(Utility.formatTempFC(nmrSetpoint.Value, tempScale), 0, buffer, 3, 2);
@@ -823,7 +823,7 @@ namespace TalvoVio
             }
 
             txtStatus.Text = "";
-            byte[] buffer = new byte[40];
+            byte[] buffer = new byte[Utility.BUFFER_LENGTH];
 
             btnRead.Enabled = false;
             btnWrite.Enabled = false;
@@ -868,7 +868,7 @@ namespace TalvoVio
                 txtStatus.Text = "Writing Setpoints";
                 this.Update();
 
-                buffer = new byte[40];
+                buffer = new byte[Utility.BUFFER_LENGTH];
                 buffer[0] = Utility.NO_OUTLET_AND_ALARMS;
                 buffer[1] = Utility.NO_OUTLET_CONFIG_WRITE;
                 buffer[2] = Utility.NO_OUTLET_AND_ALARM_LENGTH;
@@ -945,7 +945,7 @@ namespace TalvoVio
                 this.Update();
 
 
-                buffer = new byte[40];
+                buffer = new byte[Utility.BUFFER_LENGTH];
                 buffer[0] = 0x00;
                 buffer[1] = Utility.RECIRCULATION_VALVE_CONFIG_WRITE;
                 buffer[2] = Utility.RECIRCULATION_CONFIG_LENGTH;
@@ -971,7 +971,7 @@ namespace TalvoVio
 			txtStatus.Text = "Writing TD SP";
 			this.Update();
 
-			buffer = new byte[40];
+			buffer = new byte[Utility.BUFFER_LENGTH];
 			buffer[0x00] = 0x00; buffer[0x01] = Utility.VALVE_CONFIG_WRITE; buffer[0x02] = Utility.VALVE_LENGTH; buffer[0x03] = 0x08;
 			buffer[0x04] = 0x00; buffer[0x05] = 0x00; buffer[0x06] = 0x64; buffer[0x07] = 0x00; 
 			buffer[0x08] = 0xc8; buffer[0x09] = 0x01; buffer[0x0A] = 0x2c;
@@ -1082,7 +1082,7 @@ namespace TalvoVio
 
         private void btnSet_Click(object sender, EventArgs e)
         {
-            byte[] buffer = new byte[40];
+            byte[] buffer = new byte[Utility.BUFFER_LENGTH];
 
             buffer[0] = 0x00; buffer[1] = Utility.SETPOINT_WRITE; buffer[2] = Utility.SETPOINT_LENGTH;
             Array.Copy(Utility.formatTempFC(nmrSetpoint.Value, tempScale), 0, buffer, 3, 2);
@@ -1103,7 +1103,7 @@ namespace TalvoVio
 
         private void btnValveOnOff_Click(object sender, EventArgs e)
         {
-            byte[] buffer = new byte[40];
+            byte[] buffer = new byte[Utility.BUFFER_LENGTH];
             Array.Copy(Comms.valvePrimaryData, 0, buffer, 3, 9);
             if ((Comms.valvePrimaryData[0] & 0x01) == 1)
                 buffer[3] = (byte)(Comms.valvePrimaryData[0] & 0xfe);
@@ -1148,7 +1148,7 @@ namespace TalvoVio
                 lblDisinfectedWhen.Visible = false;
                 lblDisinfector.Visible = false;
                 txtSending.Text = LocRM.GetString("strArming");
-                byte[] buffer = new byte[40];
+                byte[] buffer = new byte[Utility.BUFFER_LENGTH];
                 buffer[0] = 0x00; buffer[1] = Utility.DISINFECTION_ARM; buffer[2] = 0x00;
 
                 Comms cmnd = new Comms();
@@ -1207,7 +1207,7 @@ namespace TalvoVio
         {
             if (txtLight.BackColor == Color.Green)
             {
-                byte[] buffer = new byte[40], dateBytes = new byte[4];
+                byte[] buffer = new byte[Utility.BUFFER_LENGTH], dateBytes = new byte[4];
 
                 if (Comms.valveModel == Comms.SATURN)
                 {
@@ -1258,7 +1258,7 @@ namespace TalvoVio
         private void btnLog_Click(object sender, EventArgs e)
         {
             Comms cmnd = new Comms();
-            byte[] buffer = new byte[40];
+            byte[] buffer = new byte[Utility.BUFFER_LENGTH];
 
             buffer[0] = 0x00; buffer[1] = Utility.DISINFECTION_COOL_DOWN; buffer[2] = 0x00;
 
@@ -1283,7 +1283,7 @@ namespace TalvoVio
             if (Comms.valveModel == Comms.SATURN)
             {
                 txtSending.Text = LocRM.GetString("strClearing");
-                byte[] buffer = new byte[40];
+                byte[] buffer = new byte[Utility.BUFFER_LENGTH];
                 buffer[0] = 0x00; buffer[1] = Utility.DISINFECTION_LOG_CLEAR; buffer[2] = 0x00;
                 if (cmnd.sendData(buffer))
                 {
@@ -1296,7 +1296,7 @@ namespace TalvoVio
             }
             else
             {
-                byte[] buffer = new byte[40];
+                byte[] buffer = new byte[Utility.BUFFER_LENGTH];
                 buffer[0] = 0x00; buffer[1] = Utility.DISINFECTION_ABORT; buffer[2] = 0x00;
                 if (cmnd.sendData(buffer))
                 {

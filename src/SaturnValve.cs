@@ -188,7 +188,7 @@ namespace TalvoVio
         {
             txtSending.Text = LocRM.GetString("strReading");
             strLocation = "";
-            byte[] inBuffer = new byte[40];
+            byte[] inBuffer = new byte[Utility.BUFFER_LENGTH];
             Comms newComms = new Comms();
 
             //Read valve Data	
@@ -217,7 +217,7 @@ namespace TalvoVio
         {
             txtSending.Text = LocRM.GetString("strWriting");
 
-            byte[] outBuf = new byte[40];
+            byte[] outBuf = new byte[Utility.BUFFER_LENGTH];
 
             //build message to send
             outBuf[0] = Utility.VALVE_CONFIG;

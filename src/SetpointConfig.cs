@@ -272,7 +272,7 @@ namespace TalvoVio
 
 			// Byte array to store what is sent to the controller:
 			// Length | Command | SubCommand | Outlet (8 byte) | ValveSetup (12 byte)
-			byte[] buf = new byte[40];
+			byte[] buf = new byte[Utility.BUFFER_LENGTH];
 			buf[0] = Utility.NO_OUTLET_AND_ALARMS;
 			buf[1] = Utility.NO_OUTLET_CONFIG_WRITE;
 			buf[2] = Utility.NO_OUTLET_AND_ALARM_LENGTH;

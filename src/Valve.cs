@@ -198,7 +198,7 @@ namespace TalvoVio
         private void btnWrite_Click(object sender, EventArgs e)
         {
             txtSending.Text = LocRM.GetString("strWriting");
-            byte[] tempData = new byte[40];
+            byte[] tempData = new byte[Utility.BUFFER_LENGTH];
 
             tempData[0] = 0;
             tempData[1] = Utility.SETPOINT_WRITE;
