@@ -374,9 +374,7 @@ namespace TalvoVio
             if (nmrMax.Value + nmrUpperAlarm.Value > nmrErrorAlarm.Value)
                 nmrErrorAlarm.Value = nmrMax.Value + nmrUpperAlarm.Value;
 
-            byte[] tempBytes = new byte[2];
-            tempBytes = Utility.formatTempFC(nmrMax.Value, tempScale);
-            Array.Copy(tempBytes, 0, outletData, 2, 2);
+            Array.Copy(Utility.formatTempFC(nmrMax.Value, tempScale), 0, outletData, 2, 2);
         }
 
         private void nmrMin_ValueChanged(object sender, EventArgs e)
@@ -396,9 +394,7 @@ namespace TalvoVio
                 nmrDefault.Value = nmrMax.Value;
 
             nmrSetpoint.Minimum = nmrMin.Value;
-            byte[] tempBytes = new byte[2];
-            tempBytes = Utility.formatTempFC(nmrMin.Value, tempScale);
-            Array.Copy(tempBytes, 0, outletData, 4, 2);
+            Array.Copy(Utility.formatTempFC(nmrMin.Value, tempScale), 0, outletData, 4, 2);
         }
 
         private void nmrDefault_ValueChanged(object sender, EventArgs e)
@@ -406,9 +402,7 @@ namespace TalvoVio
             if ((scaleSet == true) || (firstTime == true))
                 return;
             dirtyData = true;
-            byte[] tempBytes = new byte[2];
-            tempBytes = Utility.formatTempFC(nmrDefault.Value, tempScale);
-            Array.Copy(tempBytes, 0, outletData, 6, 2);
+            Array.Copy(Utility.formatTempFC(nmrDefault.Value, tempScale), 0, outletData, 6, 2);
         }
         private void nmrErrorAlarm_ValueChanged(object sender, EventArgs e)
         {
@@ -419,9 +413,7 @@ namespace TalvoVio
             if (nmrErrorAlarm.Value < nmrMax.Value + nmrUpperAlarm.Value)
                 nmrErrorAlarm.Value = nmrMax.Value + nmrUpperAlarm.Value;
 
-            byte[] tempBytes = new byte[2];
-            tempBytes = Utility.formatTempFC(nmrErrorAlarm.Value, tempScale);
-            Array.Copy(tempBytes, 0, alarmData, 1, 2);
+            Array.Copy(Utility.formatTempFC(nmrErrorAlarm.Value, tempScale), 0, alarmData, 1, 2);
         }
 
         private void nmrUpperAlarm_ValueChanged(object sender, EventArgs e)
@@ -433,9 +425,7 @@ namespace TalvoVio
             if (nmrUpperAlarm.Value + nmrMax.Value > nmrErrorAlarm.Value)
                 nmrUpperAlarm.Value = nmrErrorAlarm.Value - nmrMax.Value;
 
-            byte[] tempBytes = new byte[2];
-            tempBytes = Utility.formatTempRelativeFC(nmrUpperAlarm.Value, tempScale);
-            Array.Copy(tempBytes, 0, alarmData, 5, 2);
+            Array.Copy(Utility.formatTempRelativeFC(nmrUpperAlarm.Value, tempScale), 0, alarmData, 5, 2);
         }
         #endregion
 
@@ -1535,10 +1525,7 @@ namespace TalvoVio
         {
             if (scaleSet == true)
                 return;
-            byte[] tempBytes = new byte[2];
-            tempBytes = Utility.formatTempFC(nmrSetpoint.Value, tempScale);
-
-            Array.Copy(tempBytes, 0, valveData, 1, 2);
+            Array.Copy(Utility.formatTempFC(nmrSetpoint.Value, tempScale), 0, valveData, 1, 2);
         }
 
         private void Recipe_Titan_FormClosing(object sender, FormClosingEventArgs e)
@@ -1556,10 +1543,7 @@ namespace TalvoVio
             if (scaleSet == true)
                 return;
 
-            byte[] tempBytes = new byte[2];
-            tempBytes = Utility.formatTempRelativeFC(nmrLowerAlarm.Value, tempScale);
-
-            Array.Copy(tempBytes, 0, alarmData, 3, 2);
+            Array.Copy(Utility.formatTempRelativeFC(nmrLowerAlarm.Value, tempScale), 0, alarmData, 3, 2);
         }
 
         #region Help Boxes

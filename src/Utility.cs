@@ -28,8 +28,7 @@ namespace TalvoVio
         {
             // The integer division truncates before conversion, so the result is always a whole
             // number.
-            decimal converted = Convert.ToDecimal((temp + TEMP_CONST) / TEMP_COEFF);
-            return converted;
+            return Convert.ToDecimal((temp + TEMP_CONST) / TEMP_COEFF);
         }
 
         public static decimal tempConvertFCSaturn(int temp, bool F)
@@ -86,8 +85,7 @@ namespace TalvoVio
             int temp = (sbyte)hi << 8;     // the device value is signed
             temp += low;
             // The inverse of formatTemp. Bytes 0x01,0x97 give 407, then (407+593)/25 = 40.
-            int result = (temp + TEMP_CONST) / TEMP_COEFF;
-            return result;
+            return (temp + TEMP_CONST) / TEMP_COEFF;
         }
 
 
