@@ -70,14 +70,14 @@ namespace TalvoVio
                 // Disinfection is only allowed when bit 0x40 of the first configuration byte is
                 // set. Model 1 reads this from valveConfig, and other models read it from
                 // valveSetup.
-                if ((Comms.valveConfig[0x00] & 0x40) == 0x40)
+                if ((Comms.valveConfig[0x00] & Utility.DISINFECTION) == Utility.DISINFECTION)
                 {
                     configOK = true;
                 }
             }
             else
             {
-                if ((Comms.valveSetup[0x00] & 0x40) == 0x40)
+                if ((Comms.valveSetup[0x00] & Utility.DISINFECTION) == Utility.DISINFECTION)
                 {
                     configOK = true;
                 }

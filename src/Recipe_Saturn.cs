@@ -457,12 +457,12 @@ namespace TalvoVio
 
 			// valve data first
 
-			if ((valveData[0] & 0x20) == 0x20)
+			if ((valveData[0] & Utility.DUTY_FLUSH) == Utility.DUTY_FLUSH)
 				chkValveDutyFlush.Checked = true;
 			else
 				chkValveDutyFlush.Checked = false;
 			
-			if ((valveData[0] & 0x40) == 0x40)
+			if ((valveData[0] & Utility.DISINFECTION) == Utility.DISINFECTION)
 				chkValveDisinfect.Checked = true;
 			else
 				chkValveDisinfect.Checked = false;			// wait time, days first
@@ -537,12 +537,12 @@ namespace TalvoVio
 			}
 			// Outlet flag byte 1 uses the same 0x40 disinfect and 0x20 duty-flush bits as the
 			// valve byte.
-			if ((showerData[1] & 0x40) == 0x40)
+			if ((showerData[1] & Utility.DISINFECTION) == Utility.DISINFECTION)
 				chkDisinfect.Checked = true;
 			else
 				chkDisinfect.Checked = false;
 			
-			if ((showerData[1] & 0x20) == 0x20)
+			if ((showerData[1] & Utility.DUTY_FLUSH) == Utility.DUTY_FLUSH)
 				chkDutyFlush.Checked = true;
 			else
 				chkDutyFlush.Checked = false;
@@ -596,12 +596,12 @@ namespace TalvoVio
 				chkDutyFlush2.Enabled = false;
 			}
 			
-			if ((bathData[1] & 0x40) == 0x40)
+			if ((bathData[1] & Utility.DISINFECTION) == Utility.DISINFECTION)
                 chkDisinfect2.Checked = true;
 			else
 				chkDisinfect2.Checked = false;
 			
-			if ((bathData[1] & 0x20) == 0x20)
+			if ((bathData[1] & Utility.DUTY_FLUSH) == Utility.DUTY_FLUSH)
                 chkDutyFlush2.Checked = true;
 			else
 				chkDutyFlush2.Checked = false;
@@ -953,10 +953,10 @@ namespace TalvoVio
 				sendBytes[3] = 0x01;
 				
 				if (chkDutyFlush.Checked == true)
-					sendBytes[3] |= 0x20;
+					sendBytes[3] |= Utility.DUTY_FLUSH;
 				
 				if (chkDisinfect.Checked == true)
-					sendBytes[3] |= 0x40;
+					sendBytes[3] |= Utility.DISINFECTION;
 				
 				sendBytes[4] = valveData[1];
 				
@@ -1005,10 +1005,10 @@ namespace TalvoVio
 				sendBytes[7] = FLOW;
 				
 				if (chkDutyFlush.Checked == true)
-					sendBytes[4] |= 0x20;
+					sendBytes[4] |= Utility.DUTY_FLUSH;
 				
 				if (chkDisinfect.Checked == true)
-					sendBytes[4] |= 0x40;
+					sendBytes[4] |= Utility.DISINFECTION;
 				
 				Array.Copy(Utility.formatTempFC_Sense(nmrOutlet1Max.Value, this.tempScale), 0, sendBytes, 8, 2);
 				Array.Copy(Utility.formatTempFC_Sense(nmrOutlet1Min.Value, this.tempScale), 0, sendBytes, 10, 2);
@@ -1053,10 +1053,10 @@ namespace TalvoVio
 					sendBytes[4] = 0x01;
 					
 					if (chkDutyFlush.Checked == true)
-						sendBytes[4] |= 0x20;
+						sendBytes[4] |= Utility.DUTY_FLUSH;
 					
 					if (chkDisinfect.Checked == true)
-						sendBytes[4] |= 0x40;
+						sendBytes[4] |= Utility.DISINFECTION;
 
                     Array.Copy(Utility.formatTempFC_Sense(nmrOutlet2Max.Value, this.tempScale), 0, sendBytes, 5, 2);
                     Array.Copy(Utility.formatTempFC_Sense(nmrOutlet2Min.Value, this.tempScale), 0, sendBytes, 7, 2);
@@ -1278,14 +1278,14 @@ namespace TalvoVio
 			fileBytes[0] = 1;			// a Sense Recipe file - VALIDATE on open
 			
 			if (chkDutyFlush.Checked == true)
-				valveData[0] |= 0x20;
+				valveData[0] |= Utility.DUTY_FLUSH;
 			else
 				valveData[0] &= 0xdf;
 			
 			if (chkDisinfect.Checked == true)
-				valveData[0] |= 0x40;
+				valveData[0] |= Utility.DISINFECTION;
 			else
-				valveData[0] &= 0xbf;
+				valveData[0] &= Utility.NOT_DISINFECTION;
 			
 			// The wait time is written back in minutes. Example: 2 days 5 hours is (48 + 5) × 60 =
 			// 3180.
@@ -1302,10 +1302,10 @@ namespace TalvoVio
 			showerData[0] = SHOWER;
 			showerData[1] = 0x00;
 			if (chkDutyFlush.Checked == true)
-				showerData[1] |= 0x20;
+				showerData[1] |= Utility.DUTY_FLUSH;
 			
 			if (chkDisinfect.Checked == true)
-				showerData[1] |= 0x40;
+				showerData[1] |= Utility.DISINFECTION;
 			
 			showerData[2] = 0x00;
 			showerData[3] = 0x00;
@@ -1329,10 +1329,10 @@ namespace TalvoVio
 			bathData[0] = BATH;
 			bathData[1] = 0x00;
 			if (chkDutyFlush.Checked == true)
-				bathData[1] |= 0x20;
+				bathData[1] |= Utility.DUTY_FLUSH;
 			
 			if (chkDisinfect.Checked == true)
-				bathData[1] |= 0x40;
+				bathData[1] |= Utility.DISINFECTION;
 			
 			Array.Copy(Utility.formatTempFC_Sense(this.nmrOutlet2Max.Value, this.tempScale), 0, bathData, 2, 2);
 			Array.Copy(Utility.formatTempFC_Sense(this.nmrOutlet2Min.Value, this.tempScale), 0, bathData, 4, 2);
@@ -1951,7 +1951,7 @@ namespace TalvoVio
             }
             Thread.Sleep(2000);
             // The valve must have the disinfect flag set in byte 0.
-            if ((this.valveData[0] & 0x40) == 0x40)
+            if ((this.valveData[0] & Utility.DISINFECTION) == Utility.DISINFECTION)
             {
                 this.armTime = true;        // set flag before blanking, so disinfect time isn't wiped too
                 this.lblLastDisinfection.Visible = false;

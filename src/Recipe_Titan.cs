@@ -175,7 +175,7 @@ namespace TalvoVio
                 this.Text = "Valve Location - " + strLocation;
 
                 // Set unit scale
-                if ((alarmData[8] & 0x01) == 0x01)
+                if ((alarmData[8] & fahrenheit) == fahrenheit)
                 {
                     rdoF.Checked = true;
                 }
@@ -435,9 +435,9 @@ namespace TalvoVio
             dirtyData = true;
 
             if (chkRelayAlarm.Checked == true)
-                alarmData[8] |= 0x10;
+                alarmData[8] |= AlarmRelay;
             else
-                alarmData[8] &= 0xef;
+                alarmData[8] &= NoAlarmRelay;
 
             scaleSet = true;
             refreshScreen();
@@ -462,7 +462,7 @@ namespace TalvoVio
             if (rdoInternal.Checked == true)
                 alarmData[8] &= 0xfd;
             else
-                alarmData[8] |= 0x02;
+                alarmData[8] |= External;
             dirtyData = true;
         }
 
@@ -482,7 +482,7 @@ namespace TalvoVio
             if (chkDisinfectEnable.Checked == true)
                 outletData[1] |= Disinfect;
             else
-                outletData[1] &= 0xbf;
+                outletData[1] &= Utility.NOT_DISINFECTION;
             dirtyData = true;
 
             scaleSet = true;
@@ -494,7 +494,7 @@ namespace TalvoVio
         private void refreshScreen()
         {
             // Set unit scale
-            if ((alarmData[8] & 0x01) == 0x01)
+            if ((alarmData[8] & fahrenheit) == fahrenheit)
             {
                 tempScale = Fahrenheit;
                 rdoF.Checked = true;
@@ -648,7 +648,7 @@ namespace TalvoVio
             decTemp = Utility.tempConvertFC(data, tempScale);
             defaultSetpoint = decTemp;
 
-            if ((alarmData[8] & 0x10) == 0x10)
+            if ((alarmData[8] & AlarmRelay) == AlarmRelay)
                 chkRelayAlarm.Checked = true;
             else
                 chkRelayAlarm.Checked = false;
@@ -713,7 +713,7 @@ namespace TalvoVio
             }
 
 
-            if ((alarmData[8] & 0x02) == 0x02)
+            if ((alarmData[8] & External) == External)
                 rdoExternal.Checked = true;
             else
                 rdoInternal.Checked = true;
@@ -871,7 +871,7 @@ namespace TalvoVio
                 Array.Copy(Utility.formatTempFC(nmrErrorAlarm.Value, tempScale), 0, buffer, 12, 2);
                 Array.Copy(Utility.formatTempRelativeFC(nmrLowerAlarm.Value, tempScale), 0, buffer, 14, 2);
                 Array.Copy(Utility.formatTempRelativeFC(nmrUpperAlarm.Value, tempScale), 0, buffer, 16, 2);
-                if (chkRelayAlarm.Checked == true) alarmData[8] |= 0x10; else alarmData[8] &= 0xef;
+                if (chkRelayAlarm.Checked == true) alarmData[8] |= AlarmRelay; else alarmData[8] &= NoAlarmRelay;
                 SByte offset = 0;
                 try { offset = (SByte)Utility.formatTempRelativeFC(Convert.ToDecimal(txtOffset.Text), tempScale)[1]; }
                 catch { offset = 100; }
@@ -1040,7 +1040,7 @@ namespace TalvoVio
                 commissionData = Comms.commissionDate;
 
                 // Set unit scale
-                if ((alarmData[8] & 0x01) == 0x01)
+                if ((alarmData[8] & fahrenheit) == fahrenheit)
                 {
                     rdoF.Checked = true;
                 }
@@ -1407,9 +1407,9 @@ namespace TalvoVio
             data[3] = 0x00;
             //Valve Disinfection mode
             if (chkDisinfectEnable.Checked == true)
-                data[4] |= 0x40;
+                data[4] |= Disinfect;
             else
-                data[4] &= 0xbf;
+                data[4] &= Utility.NOT_DISINFECTION;
             //max set temp
             Array.Copy(Utility.formatTempFC(nmrMax.Value, tempScale), 0, data, 5, 2);
             //min set temp
@@ -1426,9 +1426,9 @@ namespace TalvoVio
             data[17] = 0x00;
             //Valve Option
             data[18] = 0x00;
-            if (chkRelayAlarm.Checked == true) data[18] |= 0x10; else data[18] &= 0xef;
-            if (rdoExternal.Checked == true) data[18] |= 0x02; else data[18] &= 0xfd;
-            if (rdoF.Checked == true) data[18] |= 0x01; else data[18] &= 0xfe;
+            if (chkRelayAlarm.Checked == true) data[18] |= AlarmRelay; else data[18] &= NoAlarmRelay;
+            if (rdoExternal.Checked == true) data[18] |= External; else data[18] &= 0xfd;
+            if (rdoF.Checked == true) data[18] |= fahrenheit; else data[18] &= 0xfe;
             if (rdoAddressAlt.Checked == true)data[18] |= 0x80; else data[18] &= 0x7f;
             SByte offset = 0;
             try

@@ -88,12 +88,12 @@ namespace TalvoVio
         private void fillBoxes(byte[] data)
         {
             ///extract the bits representing the various choices
-            if ((data[0] & 0x20) == 0x20)
+            if ((data[0] & Utility.DUTY_FLUSH) == Utility.DUTY_FLUSH)
                 chkDutyFlush.Checked = true;
             else
                 chkDutyFlush.Checked = false;
 
-            if ((data[0] & 0x40) == 0x40)
+            if ((data[0] & Utility.DISINFECTION) == Utility.DISINFECTION)
                 chkDisinfect.Checked = true;
             else
                 chkDisinfect.Checked = false;
@@ -232,10 +232,10 @@ namespace TalvoVio
 
             ///set the bits representing the various choice			
             if (chkDutyFlush.Checked == true)
-                outBuf[3] |= 0x20;
+                outBuf[3] |= Utility.DUTY_FLUSH;
 
             if (chkDisinfect.Checked == true)
-                outBuf[3] |= 0x40;
+                outBuf[3] |= Utility.DISINFECTION;
 
             //Save the outlet ID
             outBuf[4] = valveData[1];

@@ -280,9 +280,9 @@ namespace TalvoVio
 			buf[4] = outletData[1];
 			// Bit 0x40 of the cached valve setup byte 0 is carried into outlet byte 1 on every
 			// write.
-			if ((Comms.valveSetup[0] & 0x40) == 0x40)
+			if ((Comms.valveSetup[0] & Utility.DISINFECTION) == Utility.DISINFECTION)
 			{
-				buf[4] |= 0x40;
+				buf[4] |= Utility.DISINFECTION;
 			}
 			// The following attained all of their values by the appropriate formatTemp function
 			Array.Copy(Utility.formatTempFC(nmrMax.Value, tempScale), 0, buf, 5, 2);
