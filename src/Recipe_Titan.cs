@@ -41,8 +41,7 @@ namespace TalvoVio
                         External = 0x02,
                         Disinfect = 0x40,
                         English = 0x00;
-        private const int DATA_LENGTH = 10,
-                        ARM_TIME = 25,
+        private const int ARM_TIME = 25,
                         TRIGGER_ENABLE_TIME = 22,
                         DISINFECT_TIME = 9,
                         ONE_SECOND = 1000,
